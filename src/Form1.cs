@@ -1,0 +1,598 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO.Ports;
+using System.Windows.Forms;
+using ERM_Fuel_Level_Viewer_Chart_Ctrl;
+using ERM_Fuel_BlackBox_Viewer_Ctrl;
+
+namespace BLE_FuelHub_Monitor
+{
+    public partial class Form1 : Form
+    {
+        private bool Process_Sensors_Connection_Status_Event_Messages(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            try
+            {
+                if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 2))
+                {
+                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
+                    Add_Fuel_Event_To_GUI(new Fuel_Event_Report_Message
+                                                    (
+                                                     Message_Type,
+                                                     Global_Functions.Get_DateTime_As_String(DateTime.Now),
+                                                     Fixed_Data_List[1],
+                                                     "",
+                                                     "",
+                                                     "",
+                                                     "",
+                                                     ""
+                                                    ));
+
+                    if (Message_Type == Communication_Messages_Types_Enum.DEVICE_CONNECTED_TO_HUB_EVENT)
+                    {
+                        Set_Device_Connected_Or_Disconnected_Led(Fixed_Data_List[1], true);
+                    }
+                    else
+                    {
+                        Set_Device_Connected_Or_Disconnected_Led(Fixed_Data_List[1], false);
+                    }
+                    return true;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+        private bool Process_Low_Fuel_Level_Alert_Event_Messages(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            try
+            {
+                if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 3))
+                {
+                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
+                    Add_Fuel_Event_To_GUI(new Fuel_Event_Report_Message
+                                                    (
+                                                     Message_Type,
+                                                     Global_Functions.Get_DateTime_As_String(DateTime.Now),
+                                                     Fixed_Data_List[1],
+                                                     Fixed_Data_List[2],
+                                                     "",
+                                                     "",
+                                                     "",
+                                                     ""
+                                                    ));
+
+                    return true;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+        private bool Process_BlackBox_Data_Event_Messages(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List,
+                List<byte> Original_Data_List)
+
+        {
+            try
+            {
+                if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 3) && (Message_Type == Communication_Messages_Types_Enum.BLACKBOX_DATA_EVENT))
+                {
+                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
+                    List<decimal> Event_BlackBox_Data = Global_Functions.Try_To_Get_Event_BlackBox_Data(Original_Data_List, Is_Zaltazo_Comm());
+
+                    if ((Event_BlackBox_Data != null) && (Event_BlackBox_Data.Count > 0))
+                    {
+                        Fuel_BlackBox_Event_Report_Message BlackBox_Event_Report_Message = new Fuel_BlackBox_Event_Report_Message();
+                        BlackBox_Event_Report_Message.Event_TimeStamp = Global_Functions.Get_DateTime_As_String(DateTime.Now);
+                        BlackBox_Event_Report_Message.Event_Device_MAC = Fixed_Data_List[1];
+                        BlackBox_Event_Report_Message.Event_BlackBox_Data = Event_BlackBox_Data;
+
+                        Add_BlackBox_Event_To_GUI(BlackBox_Event_Report_Message);
+
+                        return true;
+                    }
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+        private bool Process_Device_PowerUp_Event_Messages(
+
+                            Communication_Messages_Types_Enum Message_Type,
+                            List<string> Fixed_Data_List)
+
+        {
+            try
+            {
+                Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+                Add_Fuel_Event_To_GUI(new Fuel_Event_Report_Message
+                                                (
+                                                 Message_Type,
+                                                 Global_Functions.Get_DateTime_As_String(DateTime.Now),
+                                                 "",
+                                                 "",
+                                                 "",
+                                                 "",
+                                                 "",
+                                                 ""
+                                                ));
+                return true;
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+        private void Prefrom_Operations_While_Finish_To_Send_Command(
+
+                        bool Is_Finish_To_Process_With_Error,
+                        string Message_To_Show)
+
+        {
+            string Result_Message = "";
+
+            if ((Is_Finish_To_Process_With_Error) && (Message_To_Show != null) && (Message_To_Show != ""))
+            {
+                Result_Message = Message_To_Show;
+            }
+
+            if ((++Send_Command_Current_Position) >= Commands_List.Count)
+            {
+                Reset_Communication_Variabels();
+
+                Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Connected_To_Device_Communication_Is_Not_Active); //Update GUI
+
+                if (Result_Message == "")
+                {
+                    Result_Message = Message_To_Show;
+                }
+            }
+            else
+            {
+                Int32 Precent_Status = (Send_Command_Current_Position * 100) / Commands_List.Count;
+
+                Status_Label.Text = Precent_Status.ToString() + " % ";
+
+                Send_Command_Timeout_Timer = 0;
+                Send_Command_Total_Retries = 0;
+
+                Progress_Status_Bar.Value = Precent_Status;
+                Progress_Status_Bar.Visible = true;
+            }
+
+            if ((Result_Message != null) && (Result_Message != ""))
+            {
+                Show_Tool_Tip_Message(Result_Message, Is_Finish_To_Process_With_Error);
+            }
+        }
+
+        private void Set_App_GUI(Set_GUI_Options_Enum GUI_State)
+        {
+            Led_RX.BackColor = Color.Gray;
+            Led_TX.BackColor = Color.Gray;
+
+            Led_RX.Visible = false;
+            Led_TX.Visible = false;
+
+            Pressure_Viewer.Show_Scroller = true;
+
+            if (GUI_State == Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Not_Connected_To_Device)
+            {
+                Comm_Ports_ComboBox.Enabled = true;
+                StarLink_Type_ComboBox.Enabled = true;
+                Connect_To_Device_Button.Enabled = true;
+                Progress_Status_Bar.Visible = false;
+                Connect_To_Device_Button.Image = Images_Array.Images[0];
+                Connect_To_Device_Button.Text = "Connect To Device...";
+
+                Enable_Disable_Global_Operations_Buttons(false, "Device Status: Device Is Disconnected");
+
+                Refresh_Data_Timer.Stop();
+            }
+            else if (GUI_State == Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Connected_To_Device_Communication_Is_Active)
+            {
+                Comm_Ports_ComboBox.Enabled = false;
+                StarLink_Type_ComboBox.Enabled = false;
+                Connect_To_Device_Button.Enabled = false;
+                Progress_Status_Bar.Visible = true;
+
+                Led_RX.Visible = true;
+                Led_TX.Visible = true;
+
+                Connect_To_Device_Button.Image = Images_Array.Images[1];
+                Connect_To_Device_Button.Text = "Disconnect From Device";
+
+                Enable_Disable_Global_Operations_Buttons(false, "Device Status: Communication Is Active");
+            }
+            else if (GUI_State == Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Connected_To_Device_Communication_Is_Not_Active)
+            {
+                Comm_Ports_ComboBox.Enabled = false;
+                StarLink_Type_ComboBox.Enabled = false;
+                Progress_Status_Bar.Visible = false;
+                Connect_To_Device_Button.Enabled = true;
+
+                Led_RX.Visible = true;
+                Led_TX.Visible = true;
+
+                Connect_To_Device_Button.Image = Images_Array.Images[1];
+                Connect_To_Device_Button.Text = "Disconnect From Device";
+
+                Enable_Disable_Global_Operations_Buttons(true, "Device Status: Device Is Connected");
+            }
+        }
+
+        private void Enable_Disable_Global_Operations_Buttons(
+
+                            bool Enable,
+                            string Server_Status)
+
+        {
+            Save_Settings_In_Device_Button.Enabled = Enable;
+            Read_Settings_From_Device_Button.Enabled = Enable;
+            Set_Settings_To_Default_Values_Button.Enabled = Enable;
+            Prefrom_Reset_To_Device_Button.Enabled = Enable;
+            Get_Diagnostic_Button.Enabled = Enable;
+            Activate_Debug_Mode_For_Limited_Time_Button.Enabled = Enable;
+            Start_Burn_Button.Enabled = Enable;
+            Open_Version_File_Button.Enabled = Enable;
+
+
+            Status_Label.Text = Server_Status;
+
+            Fuel_Sensor_1_Settings_Object.Set_Enable_Disable_Command_Sending(Enable);
+            Fuel_Sensor_2_Settings_Object.Set_Enable_Disable_Command_Sending(Enable);
+            Fuel_Sensor_3_Settings_Object.Set_Enable_Disable_Command_Sending(Enable);
+            Fuel_Sensor_4_Settings_Object.Set_Enable_Disable_Command_Sending(Enable);
+        }
+
+        private void Set_Device_Connected_Or_Disconnected_Led(
+
+                            string Device_MAC,
+                            bool Is_Connected)
+
+        {
+            if (AutoSync_CheckBox.Checked == true)
+            {
+                if (Device_MAC == Fuel_Sensor_1_Settings_Object.Get_MAC())
+                {
+                    Fuel_Sensor_1_Settings_Object.Set_Connected_Led(Is_Connected);
+                }
+                else if (Device_MAC == Fuel_Sensor_2_Settings_Object.Get_MAC())
+                {
+                    Fuel_Sensor_2_Settings_Object.Set_Connected_Led(Is_Connected);
+                }
+                else if (Device_MAC == Fuel_Sensor_3_Settings_Object.Get_MAC())
+                {
+                    Fuel_Sensor_3_Settings_Object.Set_Connected_Led(Is_Connected);
+                }
+                else if (Device_MAC == Fuel_Sensor_4_Settings_Object.Get_MAC())
+                {
+                    Fuel_Sensor_4_Settings_Object.Set_Connected_Led(Is_Connected);
+                }
+            }
+        }
+
+        private void Enable_Disable_Accelerometer_GUI(bool Enable)
+        {
+            if (Enable == false)
+            {
+                Reset_Accident_From_GUI();
+            }
+        }
+
+        private void Reset_Data_From_GUI()
+        {
+            Reset_Communication_Variabels();
+
+            Reset_Accident_From_GUI();
+
+            Debug_Events_Grid.Rows.Clear();
+            Debug_Events_Grid.Update();
+            Debug_Events_Grid.Refresh();
+
+            Events_Grid.Rows.Clear();
+            Events_Grid.Update();
+            Events_Grid.Refresh();
+
+            BlackBox_Events_Grid.Rows.Clear();
+            BlackBox_Events_Grid.Update();
+            BlackBox_Events_Grid.Refresh();
+
+            Reset_Debug_Fields_Grid();
+        }
+
+        private void Reset_Accident_From_GUI()
+        {
+            Pressure_Viewer.Clear();
+            BlackBox_Viewer.Clear();
+            Fuel_Level_Viewer.Clear();
+
+            Result_Fixed_Fuel_Level_Label.Text = "";
+            Result_Fuel_Total_Centimeters_Label.Text = "";
+            Result_Fuel_Perentage_Label.Text = "";
+        }
+
+        private void Prefrom_Stop_Server_Operations(string Error)
+        {
+            try{
+
+                Version_Status_Label.Text = "";
+
+                Result_Fixed_Fuel_Level_Label.Text = "";
+                Result_Fuel_Perentage_Label.Text = "";
+
+                Is_Communication_Active = false;
+
+                Fuel_Sensor_1_Settings_Object.Set_Connected_Led(false);
+                Fuel_Sensor_2_Settings_Object.Set_Connected_Led(false);
+                Fuel_Sensor_3_Settings_Object.Set_Connected_Led(false);
+                Fuel_Sensor_4_Settings_Object.Set_Connected_Led(false);
+
+                Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Not_Connected_To_Device);
+
+                //Accident Events
+                Enable_Disable_Accelerometer_GUI(true);
+                Refresh_Data_Timer.Stop();
+                Reset_Communication_Variabels();
+
+                PortConection.Close();
+
+                if ((Error != null) && (Error != ""))
+                {
+                    MessageBox.Show(Error, "Wwight Hub Monitor Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void Reset_Communication_Variabels()
+        {
+            Send_Command_Timeout_Timer = 0;
+            Send_Command_Total_Retries = 0;
+            Send_Command_Current_Position = 0;
+            Send_Version_Upgrade_Command = false;
+
+            Commands_List.Clear();
+        }
+
+        private void Show_Tool_Tip_Message(string Message, bool isError)
+        {
+            PopUp Message_Popup;
+
+            if (isError)
+            {
+                Message_Popup = new PopUp(this, Message, Color.Red);
+            }
+            else
+            {
+                Message_Popup = new PopUp(this, Message, Color.Blue);
+            }
+
+            Message_Popup.Show(this);
+
+            this.Focus();
+        }
+
+        private void On_Numeric_Parameter_Value_Changed(object Sender, EventArgs e)
+        {
+            NumericUpDown Sender_Numeric_UpDown = (NumericUpDown)Sender;
+
+            if (Sender_Numeric_UpDown.Name == "Ignition_On_Periodic_Message_According_To_Litters_Diff_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Ignition_On_Periodic_Message_According_To_Litters_Diff_Label.Text = "Liters\\Percents ,  OR";
+                    Ignition_On_Periodic_Message_According_To_Litters_Diff_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Ignition_On_Periodic_Message_According_To_Litters_Diff_Label.Text = "Not Active";
+                    Ignition_On_Periodic_Message_According_To_Litters_Diff_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Ignition_On_Periodic_Message_According_To_Time_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Ignition_On_Periodic_Message_According_To_Time_Label.Text = "Seconds";
+                    Ignition_On_Periodic_Message_According_To_Time_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Ignition_On_Periodic_Message_According_To_Time_Label.Text = "Not Active";
+                    Ignition_On_Periodic_Message_According_To_Time_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Ignition_Off_Periodic_Message_According_To_Time_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Ignition_Off_Periodic_Message_According_To_Time_Label.Text = "Seconds";
+                    Ignition_Off_Periodic_Message_According_To_Time_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Ignition_Off_Periodic_Message_According_To_Time_Label.Text = "Not Active";
+                    Ignition_Off_Periodic_Message_According_To_Time_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Fuel_Stolen_Event_Total_Percent_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Fuel_Stolen_Event_Total_Litters_Label.Text = "%";
+                    Fuel_Stolen_Event_Total_Litters_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Fuel_Stolen_Event_Total_Litters_Label.Text = "Not Active";
+                    Fuel_Stolen_Event_Total_Litters_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Fuel_Filling_Event_Total_Percent_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Fuel_Filling_Event_Total_Litters_Label.Text = "%";
+                    Fuel_Filling_Event_Total_Litters_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Fuel_Filling_Event_Total_Litters_Label.Text = "Not Active";
+                    Fuel_Filling_Event_Total_Litters_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Debug_Message_Ignition_On_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Debug_Message_Ign_On_Label.Text = "Seconds";
+                    Debug_Message_Ign_On_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Debug_Message_Ign_On_Label.Text = "Not Active";
+                    Debug_Message_Ign_On_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Debug_Message_Ignition_Off_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Debug_Message_Ign_Off_Label.Text = "Seconds";
+                    Debug_Message_Ign_Off_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Debug_Message_Ign_Off_Label.Text = "Not Active";
+                    Debug_Message_Ign_Off_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Fuel_Level_Alert_1_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Fuel_Level_Alert_1_Label.Text = "% / Litters";
+                    Fuel_Level_Alert_1_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Fuel_Level_Alert_1_Label.Text = "Not Active";
+                    Fuel_Level_Alert_1_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+            else if (Sender_Numeric_UpDown.Name == "Fuel_Level_Alert_2_Numeric")
+            {
+                if (Sender_Numeric_UpDown.Value > 0)
+                {
+                    Fuel_Level_Alert_2_Label.Text = "% / Litters";
+                    Fuel_Level_Alert_2_Label.ForeColor = System.Drawing.Color.White;
+                }
+                else
+                {
+                    Fuel_Level_Alert_2_Label.Text = "Not Active";
+                    Fuel_Level_Alert_2_Label.ForeColor = System.Drawing.Color.Red;
+                }
+            }
+        }
+
+        private void GetAvailableComPorts()
+        {
+            string[] ports = SerialPort.GetPortNames();
+
+            Comm_Ports_ComboBox.Items.Clear();
+
+            for (int i = 0; i < ports.Length; ++i)
+            {
+                string Port_Name = Global_Functions.Get_Fixed_Port_Name(ports[i]);
+
+                Comm_Ports_ComboBox.Items.Add(Port_Name);
+            }
+
+            StarLink_Type_ComboBox.SelectedIndex = 0;
+
+            if (ports.Length > 0)
+            {
+                Comm_Ports_ComboBox.SelectedIndex = 0;
+            }
+        }
+
+        private Command_Object Get_Current_Command_To_Process()
+        {
+            if ((Commands_List != null) && (Commands_List.Count > 0) && (Send_Command_Current_Position < Commands_List.Count))
+            {
+                return Commands_List[Send_Command_Current_Position];
+            }
+
+            return null;
+        }
+
+        private bool Is_Zaltazo_Comm()
+        {
+            if (StarLink_Type_ComboBox.SelectedIndex == 0)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        private bool Is_Need_To_Update_Sensor_Data_On_Viewer(string Sensor_MAC)
+        {
+            if ((Sensor_MAC != null) && (Sensor_MAC != ""))
+            {
+                if ((Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count > 1) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex != -1) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex < Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count))
+                {
+                    if ((string)Active_Sensor_To_Show_In_Viewer_ComboBox.Items[Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex] == Sensor_MAC)
+                    {
+                        return true;
+                    }
+                }
+                else
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
