@@ -1,4 +1,3 @@
-using ERM_Multi_Sensors_Viewer;
 using ERM_Pressure_Viewer_Chart_Ctrl;
 using ERM_Fuel_BlackBox_Viewer_Ctrl;
 using ERM_Fuel_Level_Viewer_Chart_Ctrl;

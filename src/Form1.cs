@@ -10,6 +10,31 @@ namespace BLE_FuelHub_Monitor
 {
     public partial class Form1 : Form
     {
+        private List<Command_Object> Commands_List = new List<Command_Object>();
+        private int Send_Command_Current_Position;
+        private int Send_Command_Total_Retries;
+        private int Send_Command_Timeout_Timer;
+        private bool Send_Version_Upgrade_Command;
+        private bool Is_Communication_Active;
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            Enet3_Manager.Start_Enet3_Manager();
+
+            GetAvailableComPorts();
+
+            Set_GUI_With_Default_Values_After_PowerUp();
+
+            Fuel_Sensor_1_Settings_Object.SensorID = 1;
+            Fuel_Sensor_2_Settings_Object.SensorID = 2;
+            Fuel_Sensor_3_Settings_Object.SensorID = 3;
+            Fuel_Sensor_4_Settings_Object.SensorID = 4;
+
+            Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Not_Connected_To_Device);
+        }
+
         private bool Process_Sensors_Connection_Status_Event_Messages(
 
                 Communication_Messages_Types_Enum Message_Type,
@@ -191,6 +216,42 @@ namespace BLE_FuelHub_Monitor
             {
                 Show_Tool_Tip_Message(Result_Message, Is_Finish_To_Process_With_Error);
             }
+        }
+
+        private void Add_Fuel_Event_To_GUI(Fuel_Event_Report_Message Event_Message)
+        {
+            int Row_Index = Events_Grid.Rows.Add(Event_Message.Event_TimeStamp,
+                                                 Global_Functions.Get_Event_Description(Event_Message.Event_Type),
+                                                 Event_Message.Event_Device_MAC,
+                                                 Event_Message.Event_Value,
+                                                 Event_Message.Event_GPS_Time,
+                                                 Event_Message.Event_Heading,
+                                                 Event_Message.Event_Latitude,
+                                                 Event_Message.Event_Longitude);
+
+            Events_Grid.Rows[Row_Index].DefaultCellStyle.BackColor = Global_Functions.Get_Event_Color(Event_Message.Event_Type);
+            Events_Grid.Rows[Row_Index].DefaultCellStyle.ForeColor = Color.Black;
+        }
+
+        private void Add_BlackBox_Event_To_GUI(Fuel_BlackBox_Event_Report_Message BlackBox_Event_Message)
+        {
+            BlackBox_Events_Grid.Rows.Add(BlackBox_Event_Message.Event_TimeStamp,
+                                          BlackBox_Event_Message.Event_Device_MAC,
+                                          string.Join(", ", BlackBox_Event_Message.Event_BlackBox_Data));
+
+            BlackBox_Viewer.Clear();
+            foreach (decimal Value in BlackBox_Event_Message.Event_BlackBox_Data)
+            {
+                BlackBox_Viewer.Add_Value(Value);
+            }
+        }
+
+        private void Reset_Debug_Fields_Grid()
+        {
+            Debug_Fields_Grid.Rows.Clear();
+            Debug_Fields_Grid.Rows.Add("MAC", "");
+            Debug_Fields_Grid.Rows.Add("Pressure", "");
+            Debug_Fields_Grid.Rows.Add("Liters", "");
         }
 
         private void Set_App_GUI(Set_GUI_Options_Enum GUI_State)
@@ -523,6 +584,42 @@ namespace BLE_FuelHub_Monitor
                     Fuel_Level_Alert_2_Label.ForeColor = System.Drawing.Color.Red;
                 }
             }
+        }
+
+        private void Show_Server_Commands_Button_Click(object sender, EventArgs e)
+        {
+            List<string> Commands = Get_Server_Commands_List(Convert.ToByte(Hub_Device_ID_Numeric.Value), Is_Zaltazo_Comm());
+
+            if (Commands != null)
+            {
+                Server_Commands_TextBox.Lines = Commands.ToArray();
+            }
+        }
+
+        private void AutoSync_CheckBox_CheckedChanged(object sender, EventArgs e)
+        {
+            Fuel_Sensor_1_Settings_Object.IsSyncEnabled = AutoSync_CheckBox.Checked;
+            Fuel_Sensor_2_Settings_Object.IsSyncEnabled = AutoSync_CheckBox.Checked;
+            Fuel_Sensor_3_Settings_Object.IsSyncEnabled = AutoSync_CheckBox.Checked;
+            Fuel_Sensor_4_Settings_Object.IsSyncEnabled = AutoSync_CheckBox.Checked;
+        }
+
+        private void On_Sensor_MAC_Updated(object sender)
+        {
+            object Selected_Item = Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedItem;
+
+            Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Clear();
+            Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Add("All Sensors");
+
+            foreach (Sensor_Settings_Object Sensor in new Sensor_Settings_Object[] { Fuel_Sensor_1_Settings_Object, Fuel_Sensor_2_Settings_Object, Fuel_Sensor_3_Settings_Object, Fuel_Sensor_4_Settings_Object })
+            {
+                if (Sensor.Is_Valid_Sensor())
+                {
+                    Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Add(Sensor.Get_MAC());
+                }
+            }
+
+            Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex = Math.Max(0, Active_Sensor_To_Show_In_Viewer_ComboBox.Items.IndexOf(Selected_Item ?? "All Sensors"));
         }
 
         private void GetAvailableComPorts()

@@ -319,6 +319,27 @@ namespace BLE_FuelHub_Monitor
             return null;
         }
 
+        public static bool Is_Manual_Calibration_Valid(List<Manual_Calibration_Sample_Object> Samples_List)
+        {
+            try
+            {
+                if ((Samples_List != null) && (Samples_List.Count >= 3))
+                {
+                    for (int i = 1; i < Samples_List.Count; i++)
+                    {
+                        if ((Samples_List[i].DLiters_Value <= Samples_List[i - 1].DLiters_Value) ||
+                            (Samples_List[i].DPressure_Value <= Samples_List[i - 1].DPressure_Value))
+                        {
+                            return false;
+                        }
+                    }
+                    return true;
+                }
+            }
+            catch { }
+            return false;
+        }
+
         public static List<decimal> Try_To_Get_Event_BlackBox_Data(List<byte> Data_List, bool Is_Zaltazo)
         {
             int Current_Index = 0;
