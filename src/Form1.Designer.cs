@@ -178,6 +178,7 @@ namespace BLE_FuelHub_Monitor
             // Refresh_Data_Timer
             // 
             this.Refresh_Data_Timer.Interval = 10;
+            this.Refresh_Data_Timer.Tick += new System.EventHandler(this.Refresh_Data_Timer_Tick);
             // 
             // PortConection
             // 
@@ -535,6 +536,7 @@ namespace BLE_FuelHub_Monitor
             this.Read_Settings_From_Device_Button.Size = new System.Drawing.Size(260, 28);
             this.Read_Settings_From_Device_Button.Text = "Read Settings From Device";
             this.Read_Settings_From_Device_Button.UseVisualStyleBackColor = false;
+            this.Read_Settings_From_Device_Button.Click += new System.EventHandler(this.Read_Settings_From_Device_Button_Click);
             // 
             // Save_Settings_In_Device_Button
             // 
@@ -543,6 +545,7 @@ namespace BLE_FuelHub_Monitor
             this.Save_Settings_In_Device_Button.Size = new System.Drawing.Size(260, 28);
             this.Save_Settings_In_Device_Button.Text = "Save Settings In Device";
             this.Save_Settings_In_Device_Button.UseVisualStyleBackColor = false;
+            this.Save_Settings_In_Device_Button.Click += new System.EventHandler(this.Save_Settings_In_Device_Button_Click);
             // 
             // Set_Settings_To_Default_Values_Button
             // 
@@ -551,6 +554,7 @@ namespace BLE_FuelHub_Monitor
             this.Set_Settings_To_Default_Values_Button.Size = new System.Drawing.Size(260, 28);
             this.Set_Settings_To_Default_Values_Button.Text = "Set Settings To Default Values";
             this.Set_Settings_To_Default_Values_Button.UseVisualStyleBackColor = false;
+            this.Set_Settings_To_Default_Values_Button.Click += new System.EventHandler(this.Set_Settings_To_Default_Values_Button_Click);
             // 
             // Prefrom_Reset_To_Device_Button
             // 
@@ -559,6 +563,7 @@ namespace BLE_FuelHub_Monitor
             this.Prefrom_Reset_To_Device_Button.Size = new System.Drawing.Size(260, 28);
             this.Prefrom_Reset_To_Device_Button.Text = "Prefrom Reset To Device";
             this.Prefrom_Reset_To_Device_Button.UseVisualStyleBackColor = false;
+            this.Prefrom_Reset_To_Device_Button.Click += new System.EventHandler(this.Prefrom_Reset_To_Device_Button_Click);
             // 
             // Get_Diagnostic_Button
             // 
@@ -567,6 +572,7 @@ namespace BLE_FuelHub_Monitor
             this.Get_Diagnostic_Button.Size = new System.Drawing.Size(260, 28);
             this.Get_Diagnostic_Button.Text = "Get Diagnostic";
             this.Get_Diagnostic_Button.UseVisualStyleBackColor = false;
+            this.Get_Diagnostic_Button.Click += new System.EventHandler(this.Get_Diagnostic_Button_Click);
             // 
             // Activate_Debug_Mode_For_Limited_Time_Button
             // 
@@ -575,6 +581,7 @@ namespace BLE_FuelHub_Monitor
             this.Activate_Debug_Mode_For_Limited_Time_Button.Size = new System.Drawing.Size(260, 28);
             this.Activate_Debug_Mode_For_Limited_Time_Button.Text = "Activate Debug Mode For Limited Time";
             this.Activate_Debug_Mode_For_Limited_Time_Button.UseVisualStyleBackColor = false;
+            this.Activate_Debug_Mode_For_Limited_Time_Button.Click += new System.EventHandler(this.Activate_Debug_Mode_For_Limited_Time_Button_Click);
             // 
             // label16
             // 
@@ -672,6 +679,7 @@ namespace BLE_FuelHub_Monitor
             this.Fuel_Sensor_1_Settings_Object.Location = new System.Drawing.Point(10, 10);
             this.Fuel_Sensor_1_Settings_Object.Name = "Fuel_Sensor_1_Settings_Object";
             this.Fuel_Sensor_1_Settings_Object.Size = new System.Drawing.Size(497, 123);
+            this.Fuel_Sensor_1_Settings_Object.Need_To_Send_Sensor_Settings_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.Need_To_Send_Sensor_Settings_Event_Handler(this.On_Need_To_Send_Sensor_Settings);
             this.Fuel_Sensor_1_Settings_Object.Need_To_Update_MAC_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.On_MAC_Address_Updated_Event_Handler(this.On_Sensor_MAC_Updated);
             // 
             // Fuel_Sensor_2_Settings_Object
@@ -679,6 +687,7 @@ namespace BLE_FuelHub_Monitor
             this.Fuel_Sensor_2_Settings_Object.Location = new System.Drawing.Point(10, 140);
             this.Fuel_Sensor_2_Settings_Object.Name = "Fuel_Sensor_2_Settings_Object";
             this.Fuel_Sensor_2_Settings_Object.Size = new System.Drawing.Size(497, 123);
+            this.Fuel_Sensor_2_Settings_Object.Need_To_Send_Sensor_Settings_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.Need_To_Send_Sensor_Settings_Event_Handler(this.On_Need_To_Send_Sensor_Settings);
             this.Fuel_Sensor_2_Settings_Object.Need_To_Update_MAC_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.On_MAC_Address_Updated_Event_Handler(this.On_Sensor_MAC_Updated);
             // 
             // Fuel_Sensor_3_Settings_Object
@@ -686,6 +695,7 @@ namespace BLE_FuelHub_Monitor
             this.Fuel_Sensor_3_Settings_Object.Location = new System.Drawing.Point(10, 270);
             this.Fuel_Sensor_3_Settings_Object.Name = "Fuel_Sensor_3_Settings_Object";
             this.Fuel_Sensor_3_Settings_Object.Size = new System.Drawing.Size(497, 123);
+            this.Fuel_Sensor_3_Settings_Object.Need_To_Send_Sensor_Settings_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.Need_To_Send_Sensor_Settings_Event_Handler(this.On_Need_To_Send_Sensor_Settings);
             this.Fuel_Sensor_3_Settings_Object.Need_To_Update_MAC_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.On_MAC_Address_Updated_Event_Handler(this.On_Sensor_MAC_Updated);
             // 
             // Fuel_Sensor_4_Settings_Object
@@ -693,6 +703,7 @@ namespace BLE_FuelHub_Monitor
             this.Fuel_Sensor_4_Settings_Object.Location = new System.Drawing.Point(10, 400);
             this.Fuel_Sensor_4_Settings_Object.Name = "Fuel_Sensor_4_Settings_Object";
             this.Fuel_Sensor_4_Settings_Object.Size = new System.Drawing.Size(497, 123);
+            this.Fuel_Sensor_4_Settings_Object.Need_To_Send_Sensor_Settings_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.Need_To_Send_Sensor_Settings_Event_Handler(this.On_Need_To_Send_Sensor_Settings);
             this.Fuel_Sensor_4_Settings_Object.Need_To_Update_MAC_Event_Trigger += new BLE_FuelHub_Monitor.Sensor_Settings_Object.On_MAC_Address_Updated_Event_Handler(this.On_Sensor_MAC_Updated);
             // 
             // Sensors_Tab_Page
@@ -1044,6 +1055,7 @@ namespace BLE_FuelHub_Monitor
             this.Connect_To_Device_Button.Text = "Connect To Device...";
             this.Connect_To_Device_Button.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.Connect_To_Device_Button.UseVisualStyleBackColor = false;
+            this.Connect_To_Device_Button.Click += new System.EventHandler(this.Connect_To_Device_Button_Click);
             // 
             // Led_TX
             // 

@@ -175,6 +175,219 @@ namespace BLE_FuelHub_Monitor
             return false;
         }
 
+        private void Connect_To_Device_Button_Click(object sender, EventArgs e)
+        {
+            if (Is_Communication_Active == false)
+            {
+                try
+                {
+                    PortConection.PortName = (string)Comm_Ports_ComboBox.SelectedItem;
+                    PortConection.BaudRate = 115200;
+                    PortConection.Open();
+
+                    Reset_Data_From_GUI();
+
+                    Is_Communication_Active = true;
+                    Refresh_Data_Timer.Start();
+
+                    Commands_List.Add(Commands_Builder.Get_Read_Version_Command(Get_Device_ID()));
+                    Commands_List.Add(Commands_Builder.Get_Connected_Device_Status_Command(Get_Device_ID()));
+
+                    Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Connected_To_Device_Communication_Is_Active);
+                }
+                catch (Exception ex)
+                {
+                    Prefrom_Stop_Server_Operations(ex.Message);
+                }
+            }
+            else
+            {
+                Prefrom_Stop_Server_Operations("");
+            }
+        }
+
+        private void Read_Settings_From_Device_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Read_Device_Settings_Command(Get_Device_ID()));
+        }
+
+        private void Save_Settings_In_Device_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Save_Settings_Command(Get_Device_ID(), Get_Global_Settings_From_GUI()));
+        }
+
+        private void Set_Settings_To_Default_Values_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Set_Settings_To_Default_Values_Command(Get_Device_ID()));
+        }
+
+        private void Prefrom_Reset_To_Device_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Prefrom_Reset_To_Device_Command(Get_Device_ID()));
+        }
+
+        private void Get_Diagnostic_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Get_Diagnostic_From_Device_Command(Get_Device_ID()));
+        }
+
+        private void Activate_Debug_Mode_For_Limited_Time_Button_Click(object sender, EventArgs e)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Activate_Debug_Mode_Command(Get_Device_ID(),
+                                                                                   Convert.ToUInt16(Special_Debug_Message_Total_Time_Numeric.Value),
+                                                                                   Convert.ToUInt16(Special_Debug_Message_Time_Interval_Numeric.Value)));
+        }
+
+        private void On_Need_To_Send_Sensor_Settings(object sender, Fuel_Sensor_Settings_Object Sensor_Settings)
+        {
+            Start_Sending_Command(Commands_Builder.Get_Save_Specific_Sensor_Settings_Command(Get_Device_ID(), Sensor_Settings));
+        }
+
+        private void Start_Sending_Command(Command_Object Command)
+        {
+            Reset_Communication_Variabels();
+
+            Commands_List.Add(Command);
+
+            Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Connected_To_Device_Communication_Is_Active);
+        }
+
+        private void Refresh_Data_Timer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                while (Enet3_Manager.Process_Enet_Manager(PortConection))
+                {
+                    Process_Incoming_Message();
+                }
+
+                Command_Object Current_Command = Get_Current_Command_To_Process();
+
+                if (Current_Command != null)
+                {
+                    if (Send_Command_Timeout_Timer == 0)
+                    {
+                        if (Send_Command_Total_Retries >= Current_Command.Total_Retries_To_Send_Command)
+                        {
+                            //No Answer - End The Whole Batch
+                            Send_Command_Current_Position = Commands_List.Count - 1;
+                            Prefrom_Operations_While_Finish_To_Send_Command(true, "No Answer From The Hub");
+                            return;
+                        }
+
+                        Enet3_Manager.Send_Enet3_Command(PortConection, Current_Command.Command_Data, Is_Zaltazo_Comm());
+                        Send_Command_Total_Retries++;
+
+                        if (Current_Command.Is_Need_To_Wait_For_Command_Response == false)
+                        {
+                            Prefrom_Operations_While_Finish_To_Send_Command(false, "Command Was Sent To The Hub");
+                            return;
+                        }
+                    }
+
+                    if ((++Send_Command_Timeout_Timer) >= Current_Command.Send_Retries_Time_Interval)
+                    {
+                        Send_Command_Timeout_Timer = 0;
+                    }
+                }
+
+                Led_RX.BackColor = (Enet3_Manager.LED_RX_ON_TIMER > 0) ? Color.Lime : Color.Gray;
+                Led_TX.BackColor = (Enet3_Manager.LED_TX_ON_TIMER > 0) ? Color.Red : Color.Gray;
+
+                if (Enet3_Manager.LED_RX_ON_TIMER > 0) Enet3_Manager.LED_RX_ON_TIMER--;
+                if (Enet3_Manager.LED_TX_ON_TIMER > 0) Enet3_Manager.LED_TX_ON_TIMER--;
+            }
+            catch
+            {
+            }
+        }
+
+        private void Process_Incoming_Message()
+        {
+            Command_Object Current_Command = Get_Current_Command_To_Process();
+
+            if (Enet3_Manager.Is_Message_Is_ACK_Message())
+            {
+                if (Current_Command != null)
+                {
+                    Prefrom_Operations_While_Finish_To_Send_Command(false, "The Hub Accepted The Command");
+                }
+                return;
+            }
+
+            if (Enet3_Manager.Is_Message_Is_NCK_Message())
+            {
+                if (Current_Command != null)
+                {
+                    Prefrom_Operations_While_Finish_To_Send_Command(true, "The Hub Rejected The Command");
+                }
+                return;
+            }
+
+            List<string> Fixed_Data_List = Global_Functions.Get_Fixed_Data_List(Enet3_Manager.Incoming_Data_Buffer, Is_Zaltazo_Comm());
+
+            if ((Fixed_Data_List == null) || (Fixed_Data_List.Count == 0))
+            {
+                return;
+            }
+
+            Communication_Messages_Types_Enum Message_Type = (Communication_Messages_Types_Enum)Convert.ToInt32(Fixed_Data_List[0]);
+
+            if ((Current_Command != null) && ((int)Message_Type == ((int)Current_Command.Command_Type + 30)))
+            {
+                Process_Command_Response_Message(Message_Type, Fixed_Data_List);
+            }
+        }
+
+        private void Process_Command_Response_Message(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            switch (Message_Type)
+            {
+                case Communication_Messages_Types_Enum.READ_DEVICE_VERSION_MESSAGE_RESPONSE:
+                    Version_Status_Label.Text = "Hub Version: " + string.Join(",", Fixed_Data_List.GetRange(1, Fixed_Data_List.Count - 1));
+                    Prefrom_Operations_While_Finish_To_Send_Command(false, "");
+                    break;
+                case Communication_Messages_Types_Enum.READ_DEVICE_SETTINGS_MESSAGE_RESPONSE:
+                    if (Set_Global_Settings_On_GUI(Global_Settings_Object.Get_Settings_From_List(Fixed_Data_List, 1)))
+                    {
+                        Prefrom_Operations_While_Finish_To_Send_Command(false, "Settings Were Read From The Hub");
+                    }
+                    else
+                    {
+                        Prefrom_Operations_While_Finish_To_Send_Command(true, "Invalid Settings Were Read From The Hub");
+                    }
+                    break;
+                case Communication_Messages_Types_Enum.READ_CONNECTED_DEVICES_STATUS_MESSAGE_RESPONSE:
+                    Sensor_Settings_Object[] Sensors = Get_Fuel_Sensors_Objects();
+                    for (int i = 0; (i < Sensors.Length) && ((2 + (i * 2)) < Fixed_Data_List.Count); i++)
+                    {
+                        Sensors[i].Set_Connected_Led(Fixed_Data_List[2 + (i * 2)] == "1");
+                    }
+                    Prefrom_Operations_While_Finish_To_Send_Command(false, "Device Is Connected");
+                    break;
+                case Communication_Messages_Types_Enum.GET_DIAGNOSTIC_FROM_DEVICE_MESSAGE_RESPONSE:
+                    Prefrom_Operations_While_Finish_To_Send_Command(false, string.Join(", ", Fixed_Data_List.GetRange(1, Fixed_Data_List.Count - 1)));
+                    break;
+                default:
+                    Prefrom_Operations_While_Finish_To_Send_Command(false, "The Hub Accepted The Command");
+                    break;
+            }
+        }
+
+        private byte Get_Device_ID()
+        {
+            return Convert.ToByte(Hub_Device_ID_Numeric.Value);
+        }
+
+        private Sensor_Settings_Object[] Get_Fuel_Sensors_Objects()
+        {
+            return new Sensor_Settings_Object[] { Fuel_Sensor_1_Settings_Object, Fuel_Sensor_2_Settings_Object, Fuel_Sensor_3_Settings_Object, Fuel_Sensor_4_Settings_Object };
+        }
+
         private void Prefrom_Operations_While_Finish_To_Send_Command(
 
                         bool Is_Finish_To_Process_With_Error,
@@ -611,7 +824,7 @@ namespace BLE_FuelHub_Monitor
             Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Clear();
             Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Add("All Sensors");
 
-            foreach (Sensor_Settings_Object Sensor in new Sensor_Settings_Object[] { Fuel_Sensor_1_Settings_Object, Fuel_Sensor_2_Settings_Object, Fuel_Sensor_3_Settings_Object, Fuel_Sensor_4_Settings_Object })
+            foreach (Sensor_Settings_Object Sensor in Get_Fuel_Sensors_Objects())
             {
                 if (Sensor.Is_Valid_Sensor())
                 {

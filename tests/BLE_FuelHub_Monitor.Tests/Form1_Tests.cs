@@ -9,21 +9,26 @@ using Xunit;
 
 namespace BLE_FuelHub_Monitor.Tests
 {
-    public class Form1_Tests : IDisposable
+    public class Form1_Test_Base : IDisposable
     {
         protected Form1 Main_Form;
 
-        public Form1_Tests()
+        protected void Open_Main_Form()
         {
             Main_Form = new Form1();
             Main_Form.Show();
             Application.DoEvents();
         }
 
-        public void Dispose()
+        protected void Close_Main_Form()
         {
             Main_Form.Close();
             Main_Form.Dispose();
+        }
+
+        public virtual void Dispose()
+        {
+            Close_Main_Form();
         }
 
         protected T Find<T>(string Name) where T : Control
@@ -41,7 +46,11 @@ namespace BLE_FuelHub_Monitor.Tests
         /// </summary>
         protected void Click(string Button_Name)
         {
-            Button Target = Find<Button>(Button_Name);
+            Click(Find<Button>(Button_Name));
+        }
+
+        protected void Click(Button Target)
+        {
             for (Control Parent = Target.Parent; Parent != null; Parent = Parent.Parent)
             {
                 if (Parent is TabPage)
@@ -52,6 +61,32 @@ namespace BLE_FuelHub_Monitor.Tests
             Application.DoEvents();
             Target.PerformClick();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Lets the window run (timers, events) until the condition holds or the time is up.
+        /// </summary>
+        protected bool Wait_Until(Func<bool> Condition, int Timeout_Milliseconds = 10000)
+        {
+            System.Diagnostics.Stopwatch Watch = System.Diagnostics.Stopwatch.StartNew();
+            while (Watch.ElapsedMilliseconds < Timeout_Milliseconds)
+            {
+                Application.DoEvents();
+                if (Condition())
+                {
+                    return true;
+                }
+                System.Threading.Thread.Sleep(10);
+            }
+            return false;
+        }
+    }
+
+    public class Form1_Tests : Form1_Test_Base
+    {
+        public Form1_Tests()
+        {
+            Open_Main_Form();
         }
 
         [Fact]
