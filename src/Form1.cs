@@ -337,6 +337,117 @@ namespace BLE_FuelHub_Monitor
             {
                 Process_Command_Response_Message(Message_Type, Fixed_Data_List);
             }
+            else if (Process_Hub_Event_Message(Message_Type, Fixed_Data_List) == false)
+            {
+                Enet3_Manager.Send_Ack_Or_Nck(PortConection, false);
+            }
+        }
+
+        private bool Process_Hub_Event_Message(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            switch (Message_Type)
+            {
+                case Communication_Messages_Types_Enum.PERIODIC_MESSAGE_WITHOUT_GPS_IGNITION_ON:
+                case Communication_Messages_Types_Enum.PERIODIC_MESSAGE_WITHOUT_GPS_IGNITION_OFF:
+                case Communication_Messages_Types_Enum.PERIODIC_MESSAGE_WITH_GPS_IGNITION_ON:
+                case Communication_Messages_Types_Enum.PERIODIC_MESSAGE_WITH_GPS_IGNITION_OFF:
+                case Communication_Messages_Types_Enum.FUEL_THEFT_EVENT:
+                case Communication_Messages_Types_Enum.REFUEL_EVENT:
+                    return Process_Fuel_Report_Event_Messages(Message_Type, Fixed_Data_List);
+                case Communication_Messages_Types_Enum.DEBUG_MESSAGE:
+                    return Process_Debug_Event_Messages(Message_Type, Fixed_Data_List);
+                case Communication_Messages_Types_Enum.POWERUP_EVENT:
+                    return Process_Device_PowerUp_Event_Messages(Message_Type, Fixed_Data_List);
+                case Communication_Messages_Types_Enum.DEVICE_CONNECTED_TO_HUB_EVENT:
+                case Communication_Messages_Types_Enum.DEVICE_DISCONNECTED_FROM_HUB_EVENT:
+                case Communication_Messages_Types_Enum.DEVICE_LOST_EVENT:
+                    return Process_Sensors_Connection_Status_Event_Messages(Message_Type, Fixed_Data_List);
+                case Communication_Messages_Types_Enum.LOW_FUEL_LEVEL_ALERT_1:
+                case Communication_Messages_Types_Enum.LOW_FUEL_LEVEL_ALERT_2:
+                    return Process_Low_Fuel_Level_Alert_Event_Messages(Message_Type, Fixed_Data_List);
+                case Communication_Messages_Types_Enum.BLACKBOX_DATA_EVENT:
+                    return Process_BlackBox_Data_Event_Messages(Message_Type, Fixed_Data_List, Enet3_Manager.Incoming_Data_Buffer);
+                default:
+                    return false;
+            }
+        }
+
+        private bool Process_Fuel_Report_Event_Messages(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            try
+            {
+                if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 3))
+                {
+                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
+                    bool Is_GPS_Data = (Fixed_Data_List.Count >= 7);
+
+                    Add_Fuel_Event_To_GUI(new Fuel_Event_Report_Message
+                                                    (
+                                                     Message_Type,
+                                                     Global_Functions.Get_DateTime_As_String(DateTime.Now),
+                                                     Fixed_Data_List[1],
+                                                     Fixed_Data_List[2],
+                                                     Is_GPS_Data ? Global_Functions.Get_Event_GPS_Time(Fixed_Data_List[3]) : "",
+                                                     Is_GPS_Data ? Fixed_Data_List[4] : "",
+                                                     Is_GPS_Data ? Global_Functions.Get_Event_Lat_Or_Long(Fixed_Data_List[5]) : "",
+                                                     Is_GPS_Data ? Global_Functions.Get_Event_Lat_Or_Long(Fixed_Data_List[6]) : ""
+                                                    ));
+
+                    if ((Message_Type <= Communication_Messages_Types_Enum.PERIODIC_MESSAGE_WITH_GPS_IGNITION_OFF) && (Is_Need_To_Update_Sensor_Data_On_Viewer(Fixed_Data_List[1])))
+                    {
+                        Fuel_Level_Viewer.Add_Value(Convert.ToDecimal(Fixed_Data_List[2], System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    return true;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+
+        private bool Process_Debug_Event_Messages(
+
+                Communication_Messages_Types_Enum Message_Type,
+                List<string> Fixed_Data_List)
+
+        {
+            try
+            {
+                if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 4))
+                {
+                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
+                    Debug_Events_Grid.Rows.Add(Global_Functions.Get_DateTime_As_String(DateTime.Now), Fixed_Data_List[1], Fixed_Data_List[2], Fixed_Data_List[3]);
+
+                    //Debug Fields Rows: MAC, Pressure, Liters
+                    for (int i = 0; i < Debug_Fields_Grid.Rows.Count; i++)
+                    {
+                        Debug_Fields_Grid.Rows[i].Cells[1].Value = Fixed_Data_List[1 + i];
+                    }
+
+                    if (Is_Need_To_Update_Sensor_Data_On_Viewer(Fixed_Data_List[1]))
+                    {
+                        Pressure_Viewer.Add_Value(Convert.ToDecimal(Fixed_Data_List[2], System.Globalization.CultureInfo.InvariantCulture));
+                    }
+                    return true;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
         }
 
         private void Process_Command_Response_Message(
@@ -880,7 +991,7 @@ namespace BLE_FuelHub_Monitor
         {
             if ((Sensor_MAC != null) && (Sensor_MAC != ""))
             {
-                if ((Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count > 1) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex != -1) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex < Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count))
+                if ((Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count > 1) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex > 0) && (Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex < Active_Sensor_To_Show_In_Viewer_ComboBox.Items.Count))
                 {
                     if ((string)Active_Sensor_To_Show_In_Viewer_ComboBox.Items[Active_Sensor_To_Show_In_Viewer_ComboBox.SelectedIndex] == Sensor_MAC)
                     {

@@ -343,7 +343,7 @@ namespace BLE_FuelHub_Monitor
         public static List<decimal> Try_To_Get_Event_BlackBox_Data(List<byte> Data_List, bool Is_Zaltazo)
         {
             int Current_Index = 0;
-            List<byte> Result_Data = Get_Data_From_Message(Data_List, 2);
+            List<byte> Result_Data = Get_Data_From_Message(Data_List, (Is_Zaltazo) ? 4 : 2); //Zaltazo: The Header ID 44 Is A ',' And The Hub ID Comes First
             List<decimal> Result = new List<decimal>();
             int Error_Count = 0;
 

@@ -11,9 +11,13 @@
 // Zaltazo, the first field). Padding: 60 (STX) is sent as 16,1 - 62 (ETX) as 16,2 - 16 as 16,16.
 // ACK is STX,255,255,255,ETX and NCK is STX,0,0,0,ETX, both ways.
 //
+// Each line typed into it, "TYPE,fields", is sent as a hub message in the StarLink type of the PC's
+// last frame; "163,MAC,v1,v2,..." sends each value as 2 bytes (tenths, high byte first) after "163,MAC,".
+//
 // usage: mono Hub_Stand_In.exe PORT
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
 using System.Text;
@@ -37,6 +41,7 @@ namespace BLE_FuelHub_Hub_Stand_In
         private static bool Is_Zaltazo = true;
         private static List<string> Settings = Get_Default_Settings();
         private static int Frames_Received;
+        private static Dictionary<string, decimal> Last_Reported_Liters = new Dictionary<string, decimal>();
 
         static void Main(string[] args)
         {
@@ -50,8 +55,70 @@ namespace BLE_FuelHub_Hub_Stand_In
             Reader.IsBackground = true;
             Reader.Start();
 
-            while (Console.ReadLine() != null)
+            string Line;
+            while ((Line = Console.ReadLine()) != null)
             {
+                lock (Hub_Lock)
+                {
+                    Send_Typed_Message(Line.Trim().Split(','));
+                }
+            }
+        }
+
+        private static void Send_Typed_Message(string[] Fields)
+        {
+            try
+            {
+                int Type = int.Parse(Fields[0]);
+
+                if (Type == 163)
+                {
+                    List<byte> Data = new List<byte>();
+                    foreach (string Value in Fields.Skip(2))
+                    {
+                        ushort Tenths = (ushort)(decimal.Parse(Value, CultureInfo.InvariantCulture) * 10);
+                        Data.Add((byte)(Tenths >> 8));
+                        Data.Add((byte)(Tenths & 0xFF));
+                    }
+                    Send_Message("163," + Fields[1] + ",", Data.ToArray());
+                    return;
+                }
+
+                if ((((Type >= 150) && (Type <= 153)) || (Type == 155) || (Type == 156)) && (Fields.Length >= 3))
+                {
+                    Last_Reported_Liters[Fields[1]] = decimal.Parse(Fields[2], CultureInfo.InvariantCulture);
+                }
+                Send_Message(string.Join(",", Fields));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Not sent (" + ex.Message + "), type TYPE,fields");
+            }
+        }
+
+        private static void Run_Debug_Mode(int Total_Time, int Time_Interval)
+        {
+            for (int Seconds = Time_Interval; Seconds <= Total_Time; Seconds += Time_Interval)
+            {
+                Thread.Sleep(Time_Interval * 1000);
+
+                lock (Hub_Lock)
+                {
+                    decimal Centimeter_Liquid_Pressure = decimal.Parse(Settings[13], CultureInfo.InvariantCulture);
+
+                    for (int i = 0; i < 4; i++)
+                    {
+                        int Index = Sensors_Settings_Start_Index + (i * 4);
+                        string MAC = Settings[Index + 1];
+                        if (Is_Sensor_MAC_Set(MAC))
+                        {
+                            //Liquid height from the last liters reported and the tank size/height, times the pressure of one centimeter
+                            decimal Liters = Last_Reported_Liters.ContainsKey(MAC) ? Last_Reported_Liters[MAC] : 0;
+                            decimal Pressure = Liters * decimal.Parse(Settings[Index + 3]) / decimal.Parse(Settings[Index + 2]) * Centimeter_Liquid_Pressure;
+                            Send_Message("154," + MAC + "," + Pressure.ToString("0.00", CultureInfo.InvariantCulture) + "," + Liters.ToString(CultureInfo.InvariantCulture));
+                        }
+                    }
+                }
             }
         }
 
@@ -187,6 +254,7 @@ namespace BLE_FuelHub_Hub_Stand_In
                         break;
                     }
                     Send_Message("136");
+                    new Thread(() => Run_Debug_Mode(Total_Time, Time_Interval)) { IsBackground = true }.Start();
                     break;
                 case "107":
                     Settings = Get_Default_Settings();
@@ -194,6 +262,7 @@ namespace BLE_FuelHub_Hub_Stand_In
                     break;
                 case "108":
                     Console.WriteLine("Hub resets");
+                    new Thread(() => { Thread.Sleep(1000); lock (Hub_Lock) { Send_Message("157"); } }) { IsBackground = true }.Start();
                     break;
                 default:
                     Send_Ack_Or_Nck(false);
@@ -206,7 +275,7 @@ namespace BLE_FuelHub_Hub_Stand_In
             return MAC.Split(':').Any(Part => (Part != "00") && (Part != "FF"));
         }
 
-        private static void Send_Message(string Payload)
+        private static void Send_Message(string Payload, byte[] Binary_Data = null)
         {
             if (Is_Zaltazo)
             {
@@ -216,6 +285,7 @@ namespace BLE_FuelHub_Hub_Stand_In
             List<byte> Body = new List<byte>();
             Body.AddRange(Is_Zaltazo ? new byte[] { 0, 44, 242, 0, 0 } : new byte[] { 0, 48, 3, 0, 0 });
             Body.AddRange(Encoding.ASCII.GetBytes(Payload));
+            Body.AddRange(Binary_Data ?? new byte[0]);
 
             byte Check_Sum = 0;
             foreach (byte Data in Body)
@@ -247,7 +317,7 @@ namespace BLE_FuelHub_Hub_Stand_In
             Frame.Add(ETX);
 
             Port.Write(Frame.ToArray(), 0, Frame.Count);
-            Console.WriteLine("Hub -> PC: " + Payload);
+            Console.WriteLine("Hub -> PC: " + Payload + ((Binary_Data != null) ? ("<" + BitConverter.ToString(Binary_Data) + ">") : ""));
         }
 
         private static void Send_Ack_Or_Nck(bool ACK)

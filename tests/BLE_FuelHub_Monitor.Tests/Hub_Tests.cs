@@ -286,6 +286,193 @@ namespace BLE_FuelHub_Monitor.Tests
         }
     }
 
+    public class Hub_Event_Tests : Hub_Test_Base
+    {
+        private const string MAC_1 = "AA:BB:CC:DD:EE:01";
+        private const string MAC_2 = "AA:BB:CC:DD:EE:02";
+
+        private void Type_Into_Hub(string Line)
+        {
+            Hub.StandardInput.WriteLine(Line);
+            Hub.StandardInput.Flush();
+        }
+
+        private DataGridViewRow Wait_For_Row(string Grid_Name, int Row_Count)
+        {
+            DataGridView Grid = Find<DataGridView>(Grid_Name);
+            Assert.True(Wait_Until(() => Grid.Rows.Count >= Row_Count), Grid_Name + " has " + Grid.Rows.Count + " rows");
+            return Grid.Rows[Row_Count - 1];
+        }
+
+        private string[] Cells(DataGridViewRow Row)
+        {
+            return Row.Cells.Cast<DataGridViewCell>().Select(Cell => (string)Cell.Value).ToArray();
+        }
+
+        private void Set_Sensor_MAC(int Sensor, string MAC)
+        {
+            byte[] Address = Global_Functions.Get_Fixed_MAC_Addres_From_String(MAC);
+            for (int i = 0; i < 6; i++)
+            {
+                Find<NumericUpDown>(Find<Control>("Fuel_Sensor_" + Sensor + "_Settings_Object"), "Hub_MAC_Byte_" + i + "_Numeric").Value = Address[i];
+            }
+        }
+
+        private List<decimal> Viewer_Values(string Viewer_Name)
+        {
+            return ((ERM_Viewers.Line_Chart_Control)Find<Control>(Viewer_Name)).Values;
+        }
+
+        [Fact]
+        public void Periodic_Reports_With_And_Without_GPS_Are_Listed()
+        {
+            Connect(0);
+
+            Type_Into_Hub("150," + MAC_1 + ",55.5");
+            DataGridViewRow Row = Wait_For_Row("Events_Grid", 1);
+            Assert.Equal(new[] { "Ignition On Fuel Periodically Message", MAC_1, "55.5", "", "", "", "" }, Cells(Row).Skip(1));
+            Assert.Equal(System.Drawing.Color.Yellow, Row.DefaultCellStyle.BackColor);
+
+            Type_Into_Hub("153," + MAC_1 + ",60.25,261211093015,270,32085000,-34781000");
+            Row = Wait_For_Row("Events_Grid", 2);
+            Assert.Equal(new[] { "Ignition Off Fuel Periodically Message(GPS)", MAC_1, "60.25", "2026-12-11 09:30:15", "270", 32.085.ToString("0.000000"), (-34.781).ToString("0.000000") }, Cells(Row).Skip(1));
+            Assert.Equal(System.Drawing.Color.Honeydew, Row.DefaultCellStyle.BackColor);
+
+            Assert.True(Wait_Until(() => Hub_Has_Printed("PC -> Hub: ACK")));
+            Assert.Equal(new List<decimal> { 55.5M, 60.25M }, Viewer_Values("Fuel_Level_Viewer"));
+        }
+
+        [Fact]
+        public void Fuel_Theft_And_Refuel_Are_Listed_But_Not_Drawn()
+        {
+            Connect(1);
+
+            Type_Into_Hub("155," + MAC_1 + ",12.5");
+            Type_Into_Hub("156," + MAC_1 + ",80");
+
+            Assert.Equal("Fuel Theft Event", Cells(Wait_For_Row("Events_Grid", 1))[1]);
+            DataGridViewRow Row = Wait_For_Row("Events_Grid", 2);
+            Assert.Equal(new[] { "Refuel Event", MAC_1, "80" }, Cells(Row).Skip(1).Take(3));
+            Assert.Equal(System.Drawing.Color.DodgerBlue, Row.DefaultCellStyle.BackColor);
+            Assert.Empty(Viewer_Values("Fuel_Level_Viewer"));
+        }
+
+        [Fact]
+        public void Power_Up_Follows_A_Reset()
+        {
+            Connect(0);
+
+            Click("Prefrom_Reset_To_Device_Button");
+
+            DataGridViewRow Row = Wait_For_Row("Events_Grid", 1);
+            Assert.Equal("Hub Power Up Event", Cells(Row)[1]);
+            Assert.Equal(System.Drawing.Color.LimeGreen, Row.DefaultCellStyle.BackColor);
+        }
+
+        [Fact]
+        public void Sensor_Connection_Switches_Its_Led_Only_With_AutoSync()
+        {
+            Set_Sensor_MAC(1, MAC_1);
+            Connect(1);
+            Find<TabControl>("Main_Tab_Control").SelectedTab = Find<TabPage>("Sensors_Tab_Page");
+            Control Sensor_1 = Find<Control>("Fuel_Sensor_1_Settings_Object");
+
+            Type_Into_Hub("158," + MAC_1);
+            Assert.Equal("Fuel Device Connected", Cells(Wait_For_Row("Events_Grid", 1))[1]);
+            Assert.True(Find<PictureBox>(Sensor_1, "Connected_Led").Visible);
+
+            Type_Into_Hub("159," + MAC_1);
+            Assert.Equal("Fuel Device Disconnected", Cells(Wait_For_Row("Events_Grid", 2))[1]);
+            Assert.False(Find<PictureBox>(Sensor_1, "Connected_Led").Visible);
+            Assert.True(Find<PictureBox>(Sensor_1, "Disconnected_Led").Visible);
+
+            Find<CheckBox>("AutoSync_CheckBox").Checked = false;
+            Type_Into_Hub("158," + MAC_1);
+            Wait_For_Row("Events_Grid", 3);
+            Assert.False(Find<PictureBox>(Sensor_1, "Connected_Led").Visible);
+            Assert.False(Find<PictureBox>(Sensor_1, "Disconnected_Led").Visible);
+        }
+
+        [Fact]
+        public void Low_Fuel_Alert_Is_Listed()
+        {
+            Connect(0);
+
+            Type_Into_Hub("162," + MAC_2 + ",10");
+
+            DataGridViewRow Row = Wait_For_Row("Events_Grid", 1);
+            Assert.Equal(new[] { "Low Fuel Level Alert # 2", MAC_2, "10" }, Cells(Row).Skip(1).Take(3));
+            Assert.Equal(System.Drawing.Color.LightGreen, Row.DefaultCellStyle.BackColor);
+        }
+
+        [Fact]
+        public void Debug_Mode_Fills_The_Debug_Grids_From_The_Hub_State()
+        {
+            Set_Sensor_MAC(2, MAC_2);
+            Connect(1);
+            Click(Find<Button>(Find<Control>("Fuel_Sensor_2_Settings_Object"), "Send_Sensor_Settings_Button"));
+            Wait_For_Message("The Hub Accepted The Command");
+            Close_Messages();
+            Type_Into_Hub("151," + MAC_2 + ",50");
+            Wait_For_Row("Events_Grid", 1);
+            Find<NumericUpDown>("Special_Debug_Message_Total_Time_Numeric").Value = 2;
+            Find<NumericUpDown>("Special_Debug_Message_Time_Interval_Numeric").Value = 1;
+
+            Click("Activate_Debug_Mode_For_Limited_Time_Button");
+
+            //Tank of 100 liters and 20 cm: 50 liters stand 10 cm high, 10 x 0.7780 = 7.78
+            Assert.Equal(new[] { MAC_2, "7.78", "50" }, Cells(Wait_For_Row("Debug_Events_Grid", 1)).Skip(1));
+            Wait_For_Row("Debug_Events_Grid", 2);
+            Assert.False(Wait_Until(() => Find<DataGridView>("Debug_Events_Grid").Rows.Count > 2, 1500));
+            Assert.Equal(new[] { MAC_2, "7.78", "50" }, Find<DataGridView>("Debug_Fields_Grid").Rows.Cast<DataGridViewRow>().Select(Row => (string)Row.Cells[1].Value));
+            Assert.Equal(new List<decimal> { 7.78M, 7.78M }, Viewer_Values("Pressure_Viewer"));
+        }
+
+        [Fact]
+        public void BlackBox_Data_Reaches_Its_Grid_With_Both_StarLink_Types()
+        {
+            //Tenths 105, 44 (','), 60 (STX), 62 (ETX), 16 (pad)
+            foreach (int StarLink_Type in new[] { 0, 1 })
+            {
+                Connect(StarLink_Type);
+
+                Type_Into_Hub("163," + MAC_1 + ",10.5,4.4,6.0,6.2,1.6");
+
+                Assert.Equal(new[] { MAC_1, string.Join(", ", new[] { 10.5M, 4.4M, 6M, 6.2M, 1.6M }) }, Cells(Wait_For_Row("BlackBox_Events_Grid", 1)).Skip(1));
+                Assert.Equal(new List<decimal> { 10.5M, 4.4M, 6.0M, 6.2M, 1.6M }, Viewer_Values("BlackBox_Viewer"));
+
+                Click("Connect_To_Device_Button");
+            }
+        }
+
+        [Fact]
+        public void Viewer_Takes_Only_The_Selected_Sensor_Data()
+        {
+            Set_Sensor_MAC(1, MAC_1);
+            Set_Sensor_MAC(2, MAC_2);
+            Find<ComboBox>("Active_Sensor_To_Show_In_Viewer_ComboBox").SelectedItem = MAC_2;
+            Connect(0);
+
+            Type_Into_Hub("150," + MAC_1 + ",30");
+            Type_Into_Hub("150," + MAC_2 + ",40");
+            Type_Into_Hub("152," + MAC_1 + ",31,261211093015,0,0,0");
+            Wait_For_Row("Events_Grid", 3);
+
+            Assert.Equal(new List<decimal> { 40 }, Viewer_Values("Fuel_Level_Viewer"));
+        }
+
+        [Fact]
+        public void Unknown_Message_Type_Is_Rejected()
+        {
+            Connect(1);
+
+            Type_Into_Hub("170," + MAC_1 + ",1");
+
+            Assert.True(Wait_Until(() => Hub_Has_Printed("PC -> Hub: NCK")));
+            Assert.Equal(0, Find<DataGridView>("Events_Grid").Rows.Count);
+        }
+    }
+
     public class Enet3_Manager_Tests : IDisposable
     {
         private Virtual_Port Port = new Virtual_Port();
