@@ -13,4 +13,4 @@ while [ ! -e /dev/ttyS90 ] || [ ! -e "$hub_link" ]; do sleep 0.1; done
 
 export LD_PRELOAD="$PWD/stubs/virtual_port/libpty_ioctl.so"
 mono src/bin/Debug/net48/BLE_FuelHub_Monitor.exe &
-mono stubs/Hub_Stand_In/bin/Debug/net48/Hub_Stand_In.exe "$hub_link"
+mono stubs/Hub_Stand_In/bin/Debug/net48/Hub_Stand_In.exe "$hub_link" /tmp/fuelhub_upgrade.bin

@@ -117,6 +117,7 @@ namespace BLE_FuelHub_Monitor
             this.Viewers_Tab_Page = new System.Windows.Forms.TabPage();
             this.Open_Version_File_Button = new System.Windows.Forms.Button();
             this.Start_Burn_Button = new System.Windows.Forms.Button();
+            this.Version_File_Label = new System.Windows.Forms.Label();
             this.Version_Upgrade_Tab_Page = new System.Windows.Forms.TabPage();
             this.Show_Server_Commands_Button = new System.Windows.Forms.Button();
             this.Server_Commands_TextBox = new System.Windows.Forms.TextBox();
@@ -958,6 +959,7 @@ namespace BLE_FuelHub_Monitor
             this.Open_Version_File_Button.Size = new System.Drawing.Size(200, 28);
             this.Open_Version_File_Button.Text = "Open Version File...";
             this.Open_Version_File_Button.UseVisualStyleBackColor = false;
+            this.Open_Version_File_Button.Click += new System.EventHandler(this.Open_Version_File_Button_Click);
             // 
             // Start_Burn_Button
             // 
@@ -966,12 +968,20 @@ namespace BLE_FuelHub_Monitor
             this.Start_Burn_Button.Size = new System.Drawing.Size(200, 28);
             this.Start_Burn_Button.Text = "Start Burn";
             this.Start_Burn_Button.UseVisualStyleBackColor = false;
+            this.Start_Burn_Button.Click += new System.EventHandler(this.Start_Burn_Button_Click);
+            // 
+            // Version_File_Label
+            // 
+            this.Version_File_Label.AutoSize = true;
+            this.Version_File_Label.Location = new System.Drawing.Point(10, 50);
+            this.Version_File_Label.Name = "Version_File_Label";
             // 
             // Version_Upgrade_Tab_Page
             // 
             this.Version_Upgrade_Tab_Page.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.Version_Upgrade_Tab_Page.Controls.Add(this.Open_Version_File_Button);
             this.Version_Upgrade_Tab_Page.Controls.Add(this.Start_Burn_Button);
+            this.Version_Upgrade_Tab_Page.Controls.Add(this.Version_File_Label);
             this.Version_Upgrade_Tab_Page.Name = "Version_Upgrade_Tab_Page";
             this.Version_Upgrade_Tab_Page.Text = "Version Upgrade";
             // 
@@ -1287,6 +1297,7 @@ namespace BLE_FuelHub_Monitor
         private System.Windows.Forms.TabPage Viewers_Tab_Page;
         private System.Windows.Forms.Button Open_Version_File_Button;
         private System.Windows.Forms.Button Start_Burn_Button;
+        private System.Windows.Forms.Label Version_File_Label;
         private System.Windows.Forms.TabPage Version_Upgrade_Tab_Page;
         private System.Windows.Forms.Button Show_Server_Commands_Button;
         private System.Windows.Forms.TextBox Server_Commands_TextBox;

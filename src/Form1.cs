@@ -16,6 +16,9 @@ namespace BLE_FuelHub_Monitor
         private int Send_Command_Timeout_Timer;
         private bool Send_Version_Upgrade_Command;
         private bool Is_Communication_Active;
+        private byte[] Version_Upgrade_File_Data;
+        private int Version_Upgrade_Block_Number;
+        private const int Version_Upgrade_Block_Size = 128;
 
         public Form1()
         {
@@ -243,6 +246,101 @@ namespace BLE_FuelHub_Monitor
             Start_Sending_Command(Commands_Builder.Get_Save_Specific_Sensor_Settings_Command(Get_Device_ID(), Sensor_Settings));
         }
 
+        private void Open_Version_File_Button_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog Version_File_Dialog = new OpenFileDialog())
+            {
+                Version_File_Dialog.Title = "Open Version File";
+
+                if (Version_File_Dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    Load_Version_File(Version_File_Dialog.FileName);
+                }
+            }
+        }
+
+        private void Load_Version_File(string File_Name)
+        {
+            try
+            {
+                Version_Upgrade_File_Data = System.IO.File.ReadAllBytes(File_Name);
+                Version_File_Label.Text = System.IO.Path.GetFileName(File_Name) + " (" + Version_Upgrade_File_Data.Length.ToString() + " Bytes)";
+            }
+            catch (Exception ex)
+            {
+                Version_Upgrade_File_Data = null;
+                Version_File_Label.Text = "";
+                Show_Tool_Tip_Message(ex.Message, true);
+            }
+        }
+
+        private void Start_Burn_Button_Click(object sender, EventArgs e)
+        {
+            if (Version_Upgrade_File_Data == null)
+            {
+                Show_Tool_Tip_Message("Open A Version File First", true);
+                return;
+            }
+
+            Start_Sending_Command(new Command_Object(Commands_Builder.Get_Version_Upgrade_Message(Get_Device_ID()), 3, 100,
+                                                     Communication_Messages_Types_Enum.PROGRAM_UPDATE_MESSAGE, true));
+            Send_Version_Upgrade_Command = true;
+        }
+
+        private int Get_Version_Upgrade_Total_Blocks()
+        {
+            //The Data Blocks And A Last Empty Block
+            return ((Version_Upgrade_File_Data.Length + Version_Upgrade_Block_Size - 1) / Version_Upgrade_Block_Size) + 1;
+        }
+
+        private byte[] Get_Version_Upgrade_Block(int Block_Number)
+        {
+            int Start = Math.Min(Block_Number * Version_Upgrade_Block_Size, Version_Upgrade_File_Data.Length);
+            int Length = Math.Min(Version_Upgrade_Block_Size, Version_Upgrade_File_Data.Length - Start);
+
+            //{, Block Number (High, Low), Length, Data, }
+            List<byte> Block = new List<byte>();
+            Block.Add((byte)'{');
+            Block.Add((byte)(Block_Number >> 8));
+            Block.Add((byte)(Block_Number & 0xFF));
+            Block.Add((byte)Length);
+            Block.AddRange(new ArraySegment<byte>(Version_Upgrade_File_Data, Start, Length));
+            Block.Add((byte)'}');
+
+            return Block.ToArray();
+        }
+
+        private void Process_Version_Upgrade_Answer()
+        {
+            //{, Block Number (High, Low), }
+            int Answered_Block_Number = (Enet3_Manager.Incoming_Data_Buffer[1] << 8) | Enet3_Manager.Incoming_Data_Buffer[2];
+            int Total_Blocks = Get_Version_Upgrade_Total_Blocks();
+
+            if (Answered_Block_Number != Version_Upgrade_Block_Number)
+            {
+                End_Commands_With_Error("Version Upgrade Failed: The Hub Answered Block " + Answered_Block_Number.ToString());
+                return;
+            }
+
+            Version_Upgrade_Block_Number++;
+            Send_Command_Timeout_Timer = 0;
+            Send_Command_Total_Retries = 0;
+
+            Progress_Status_Bar.Value = (Version_Upgrade_Block_Number * 100) / Total_Blocks;
+            Status_Label.Text = "Version Upgrade: " + Version_Upgrade_Block_Number.ToString() + " / " + Total_Blocks.ToString() + " Blocks";
+
+            if (Version_Upgrade_Block_Number >= Total_Blocks)
+            {
+                Prefrom_Operations_While_Finish_To_Send_Command(false, "Version Upgrade Finished");
+            }
+        }
+
+        private void End_Commands_With_Error(string Error)
+        {
+            Send_Command_Current_Position = Commands_List.Count - 1;
+            Prefrom_Operations_While_Finish_To_Send_Command(true, Error);
+        }
+
         private void Start_Sending_Command(Command_Object Command)
         {
             Reset_Communication_Variabels();
@@ -270,12 +368,18 @@ namespace BLE_FuelHub_Monitor
                         if (Send_Command_Total_Retries >= Current_Command.Total_Retries_To_Send_Command)
                         {
                             //No Answer - End The Whole Batch
-                            Send_Command_Current_Position = Commands_List.Count - 1;
-                            Prefrom_Operations_While_Finish_To_Send_Command(true, "No Answer From The Hub");
+                            End_Commands_With_Error("No Answer From The Hub");
                             return;
                         }
 
-                        Enet3_Manager.Send_Enet3_Command(PortConection, Current_Command.Command_Data, Is_Zaltazo_Comm());
+                        if (Enet3_Manager.Process_Version_Upgrade_Protocol)
+                        {
+                            Enet3_Manager.Send_Version_Upgrade_Array(Get_Version_Upgrade_Block(Version_Upgrade_Block_Number), PortConection);
+                        }
+                        else
+                        {
+                            Enet3_Manager.Send_Enet3_Command(PortConection, Current_Command.Command_Data, Is_Zaltazo_Comm());
+                        }
                         Send_Command_Total_Retries++;
 
                         if (Current_Command.Is_Need_To_Wait_For_Command_Response == false)
@@ -306,9 +410,23 @@ namespace BLE_FuelHub_Monitor
         {
             Command_Object Current_Command = Get_Current_Command_To_Process();
 
+            if (Enet3_Manager.Process_Version_Upgrade_Protocol)
+            {
+                Process_Version_Upgrade_Answer();
+                return;
+            }
+
             if (Enet3_Manager.Is_Message_Is_ACK_Message())
             {
-                if (Current_Command != null)
+                if ((Current_Command != null) && (Send_Version_Upgrade_Command))
+                {
+                    //The Hub Is Ready - Send The Version File Blocks
+                    Enet3_Manager.Start_Version_Upgrade();
+                    Version_Upgrade_Block_Number = 0;
+                    Send_Command_Timeout_Timer = 0;
+                    Send_Command_Total_Retries = 0;
+                }
+                else if (Current_Command != null)
                 {
                     Prefrom_Operations_While_Finish_To_Send_Command(false, "The Hub Accepted The Command");
                 }
@@ -765,6 +883,11 @@ namespace BLE_FuelHub_Monitor
             Send_Command_Total_Retries = 0;
             Send_Command_Current_Position = 0;
             Send_Version_Upgrade_Command = false;
+
+            if (Enet3_Manager.Process_Version_Upgrade_Protocol)
+            {
+                Enet3_Manager.Stop_Version_Upgrade();
+            }
 
             Commands_List.Clear();
         }

@@ -14,7 +14,11 @@
 // Each line typed into it, "TYPE,fields", is sent as a hub message in the StarLink type of the PC's
 // last frame; "163,MAC,v1,v2,..." sends each value as 2 bytes (tenths, high byte first) after "163,MAC,".
 //
-// usage: mono Hub_Stand_In.exe PORT
+// Version upgrade (109): the hub ACKs, then takes blocks '{', number (2 bytes, high first), length, data, '}'
+// and answers each with '{', number, '}' (the block it waits for when the number is wrong); a block of
+// length 0 ends it: the data is written to UPGRADE_FILE and the hub restarts (157).
+//
+// usage: mono Hub_Stand_In.exe PORT UPGRADE_FILE
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -43,11 +47,19 @@ namespace BLE_FuelHub_Hub_Stand_In
         private static int Frames_Received;
         private static Dictionary<string, decimal> Last_Reported_Liters = new Dictionary<string, decimal>();
 
+        private static string Upgrade_File;
+        private static bool Is_Upgrade_Mode;
+        private static int Expected_Block_Number;
+        private static List<byte> Upgrade_Data = new List<byte>();
+        private static List<byte> Upgrade_Block = new List<byte>();
+
         static void Main(string[] args)
         {
             Port = new SerialPort(args[0], 115200);
             Port.ReadTimeout = SerialPort.InfiniteTimeout;
             Port.Open();
+
+            Upgrade_File = args[1];
 
             Console.WriteLine("Hub stand-in listening on " + args[0]);
 
@@ -136,7 +148,11 @@ namespace BLE_FuelHub_Hub_Stand_In
             {
                 byte Data = (byte)Port.ReadByte();
 
-                if (Data == STX)
+                if (Is_Upgrade_Mode)
+                {
+                    Process_Upgrade_Byte(Data);
+                }
+                else if (Data == STX)
                 {
                     Frame = new List<byte>();
                     Is_Pad_Byte = false;
@@ -262,11 +278,69 @@ namespace BLE_FuelHub_Hub_Stand_In
                     break;
                 case "108":
                     Console.WriteLine("Hub resets");
-                    new Thread(() => { Thread.Sleep(1000); lock (Hub_Lock) { Send_Message("157"); } }) { IsBackground = true }.Start();
+                    Restart();
+                    break;
+                case "109":
+                    Is_Upgrade_Mode = true;
+                    Expected_Block_Number = 0;
+                    Upgrade_Data.Clear();
+                    Upgrade_Block.Clear();
+                    Send_Ack_Or_Nck(true);
                     break;
                 default:
                     Send_Ack_Or_Nck(false);
                     break;
+            }
+        }
+
+        private static void Restart()
+        {
+            new Thread(() => { Thread.Sleep(1000); lock (Hub_Lock) { Send_Message("157"); } }) { IsBackground = true }.Start();
+        }
+
+        private static void Process_Upgrade_Byte(byte Data)
+        {
+            if ((Upgrade_Block.Count == 0) && (Data != '{'))
+            {
+                return;
+            }
+
+            Upgrade_Block.Add(Data);
+
+            //{, Number (High, Low), Length, Data, }
+            if ((Upgrade_Block.Count < 4) || (Upgrade_Block.Count < 5 + Upgrade_Block[3]))
+            {
+                return;
+            }
+
+            lock (Hub_Lock)
+            {
+                int Number = (Upgrade_Block[1] << 8) | Upgrade_Block[2];
+                int Length = Upgrade_Block[3];
+                bool Is_Valid = (Upgrade_Block[4 + Length] == '}');
+
+                if (Is_Valid && (Number == Expected_Block_Number))
+                {
+                    Upgrade_Data.AddRange(Upgrade_Block.GetRange(4, Length));
+                    Expected_Block_Number++;
+                    Console.WriteLine("PC -> Hub: version block " + Number + " (" + Length + " bytes)");
+                }
+                else
+                {
+                    Console.WriteLine("PC -> Hub: version block " + Number + ", waiting for block " + Expected_Block_Number);
+                }
+                Upgrade_Block.Clear();
+
+                int Answer_Number = (Is_Valid && (Number < Expected_Block_Number)) ? Number : Expected_Block_Number;
+                Port.Write(new byte[] { (byte)'{', (byte)(Answer_Number >> 8), (byte)(Answer_Number & 0xFF), (byte)'}' }, 0, 4);
+
+                if (Is_Valid && (Length == 0) && (Number == Expected_Block_Number - 1))
+                {
+                    Is_Upgrade_Mode = false;
+                    System.IO.File.WriteAllBytes(Upgrade_File, Upgrade_Data.ToArray());
+                    Console.WriteLine("Version file received: " + Upgrade_Data.Count + " bytes written to " + Upgrade_File);
+                    Restart();
+                }
             }
         }
 

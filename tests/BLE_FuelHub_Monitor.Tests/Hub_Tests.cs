@@ -473,6 +473,69 @@ namespace BLE_FuelHub_Monitor.Tests
         }
     }
 
+    public class Version_Upgrade_Tests : Hub_Test_Base
+    {
+        private void Load_Version_File(byte[] Data)
+        {
+            string File_Name = Path.Combine(Path.GetTempPath(), "fuelhub_test_version.bin");
+            File.WriteAllBytes(File_Name, Data);
+            File.Delete(Upgrade_File);
+
+            //What the dialog's OK leads to
+            typeof(Form1).GetMethod("Load_Version_File", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Main_Form, new object[] { File_Name });
+            Assert.Equal("fuelhub_test_version.bin (" + Data.Length + " Bytes)", Find<Label>("Version_File_Label").Text);
+        }
+
+        [Fact]
+        public void Version_File_Arrives_At_The_Hub_Byte_For_Byte()
+        {
+            byte[] Data = Enumerable.Range(0, 300).Select(i => (byte)((i * 7) % 256)).ToArray();
+            Data[10] = 60; Data[11] = 62; Data[12] = 16; Data[200] = 123; Data[201] = 125;
+            Connect(0);
+            Load_Version_File(Data);
+
+            Click("Start_Burn_Button");
+
+            Assert.Equal(System.Drawing.Color.Blue, Wait_For_Message("Version Upgrade Finished"));
+            Assert.True(Wait_Until(() => Hub_Has_Printed("Version file received: 300 bytes")));
+            Assert.Equal(Data, File.ReadAllBytes(Upgrade_File));
+            Assert.True(Hub_Has_Printed("PC -> Hub: version block 3 (0 bytes)"));
+            Assert.False(Enet3_Manager.Process_Version_Upgrade_Protocol);
+            Assert.Equal("Device Status: Device Is Connected", Find<Label>("Status_Label").Text);
+
+            //The hub restarts with its new version
+            Assert.True(Wait_Until(() => Find<DataGridView>("Events_Grid").Rows.Count == 1));
+            Assert.Equal("Hub Power Up Event", Find<DataGridView>("Events_Grid").Rows[0].Cells[1].Value);
+        }
+
+        [Fact]
+        public void Burn_Without_A_Version_File_Is_Refused()
+        {
+            Connect(1);
+
+            Click("Start_Burn_Button");
+
+            Assert.Equal(System.Drawing.Color.Red, Wait_For_Message("Open A Version File First"));
+            Assert.False(Hub_Has_Printed(",109"));
+        }
+
+        [Fact]
+        public void A_Hub_That_Stops_Answering_Mid_Way_Ends_The_Upgrade_With_An_Error()
+        {
+            Connect(1);
+            Load_Version_File(new byte[64 * 1024]);
+
+            Click("Start_Burn_Button");
+            Assert.True(Wait_Until(() => Hub_Has_Printed("PC -> Hub: version block 3 ")));
+            Hub.Kill();
+
+            Assert.Equal(System.Drawing.Color.Red, Wait_For_Message("No Answer From The Hub"));
+            Assert.False(Enet3_Manager.Process_Version_Upgrade_Protocol);
+            Assert.Equal("Device Status: Device Is Connected", Find<Label>("Status_Label").Text);
+            Assert.False(File.Exists(Upgrade_File));
+        }
+    }
+
     public class Enet3_Manager_Tests : IDisposable
     {
         private Virtual_Port Port = new Virtual_Port();
