@@ -185,7 +185,6 @@ namespace BLE_FuelHub_Monitor
                 try
                 {
                     PortConection.PortName = (string)Comm_Ports_ComboBox.SelectedItem;
-                    PortConection.BaudRate = 115200;
                     PortConection.Open();
 
                     Reset_Data_From_GUI();
