@@ -271,7 +271,8 @@ namespace BLE_FuelHub_Monitor
             }
             else
             {
-                if (CVSD_Fixed_Value > Object.Fuel_Event.Event_End_Value)
+                if (((Object.Fuel_Event.Event_Type == Fuel_Event_Type_Enum.Found_Refuel_Event) && (CVSD_Fixed_Value > Object.Fuel_Event.Event_End_Value)) ||
+                    ((Object.Fuel_Event.Event_Type == Fuel_Event_Type_Enum.Found_Theft_Event) && (CVSD_Fixed_Value < Object.Fuel_Event.Event_End_Value)))
                 {
                     Object.Fuel_Event.Event_End_Value = CVSD_Fixed_Value;
 

@@ -91,6 +91,11 @@ namespace BLE_FuelHub_Monitor
                         Buffer = new byte[1];
                         Port_Connection.Read(Buffer, 0, 1);
 
+                        if ((Enet3_Manager.Process_Version_Upgrade_Protocol == false) && (Buffer[0] == STX))
+                        {
+                            Current_In_Message_CRC = 0; //A New Frame Starts - Check Only Its Own Bytes Against The Last Message Sent
+                        }
+
                         Current_In_Message_CRC = Calculate_CRC(Current_In_Message_CRC, Buffer[0]);
 
                         if (Enet3_Manager.Process_Version_Upgrade_Protocol == false)

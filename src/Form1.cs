@@ -125,12 +125,12 @@ namespace BLE_FuelHub_Monitor
             {
                 if ((Fixed_Data_List != null) && (Fixed_Data_List.Count >= 3) && (Message_Type == Communication_Messages_Types_Enum.BLACKBOX_DATA_EVENT))
                 {
-                    Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
-
                     List<decimal> Event_BlackBox_Data = Global_Functions.Try_To_Get_Event_BlackBox_Data(Original_Data_List, Is_Zaltazo_Comm());
 
                     if ((Event_BlackBox_Data != null) && (Event_BlackBox_Data.Count > 0))
                     {
+                        Enet3_Manager.Send_Ack_Or_Nck(PortConection, true);
+
                         Fuel_BlackBox_Event_Report_Message BlackBox_Event_Report_Message = new Fuel_BlackBox_Event_Report_Message();
                         BlackBox_Event_Report_Message.Event_TimeStamp = Global_Functions.Get_DateTime_As_String(DateTime.Now);
                         BlackBox_Event_Report_Message.Event_Device_MAC = Fixed_Data_List[1];

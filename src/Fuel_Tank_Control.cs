@@ -52,6 +52,7 @@ namespace BLE_FuelHub_Monitor
         private Dictionary<String,RectangleF>       _GUI_Levels_Hit_Boxes   = new Dictionary<string, RectangleF>();
         private List<Fuel_Tank_Ctrl_GUI_Sample_Details_Object>    _GUI_Values_List        = new List<Fuel_Tank_Ctrl_GUI_Sample_Details_Object>();
         private bool                                            _Need_To_Update_Buttons = true;
+        private Font                                            _Levels_Buttons_Font    = new Font(FontFamily.GenericSansSerif, 6, FontStyle.Bold);
 
         #endregion
         //--------------------------------[  Properties  ]--------------------------------
@@ -213,6 +214,7 @@ namespace BLE_FuelHub_Monitor
             if (_Edit_Level_Box != null)
                 {
                 Draw_Panel.Controls.Remove(_Edit_Level_Box);
+                _Edit_Level_Box.Dispose();
                 }
 
             try
@@ -298,6 +300,7 @@ namespace BLE_FuelHub_Monitor
             Draw_Calibration_Progress(g,Tank_Rect,Tank_Path);
             Draw_Fuel_Levels(g);
             Draw_Fuel_Level_Percentage_Text(g, Tank_Rect);
+            Tank_Path.Dispose();
 
             if (_Need_To_Update_Buttons == true)
                 {
@@ -350,6 +353,7 @@ namespace BLE_FuelHub_Monitor
                     }
 
                 g.Clip = Backup_Clip;
+                Backup_Clip.Dispose();
                 }
             }
 
@@ -442,7 +446,7 @@ namespace BLE_FuelHub_Monitor
                 bt.ForeColor    = Color.Black;
                 bt.FlatStyle    = FlatStyle.Flat;
                 bt.Tag          = Convert.ToInt16(_GUI_Values_List[I].Sample_ID);
-                bt.Font         = new Font(FontFamily.GenericSansSerif, 6, FontStyle.Bold);
+                bt.Font         = _Levels_Buttons_Font;
                 bt.Size         = new Size(BUTTON_WIDTH,Button_Height);
                 bt.Image        = Images_Array.Images[0];
                 bt.Enabled      = this._is_Connected_To_Hub;
@@ -806,7 +810,7 @@ namespace BLE_FuelHub_Monitor
 
         private int Get_Max_Button_Height()
             {
-            int Height = Get_Tank_Height() / _GUI_Values_List.Count;
+            int Height = (_GUI_Values_List.Count > 0) ? (Get_Tank_Height() / _GUI_Values_List.Count) : BUTTON_HEIGHT;
 
             if (Height > BUTTON_HEIGHT)
                 {
@@ -907,11 +911,11 @@ namespace BLE_FuelHub_Monitor
 
         private void Remove_All_Buttons()
             {
-            foreach (Control Ctrl in Draw_Panel.Controls)
+            for (int I = Draw_Panel.Controls.Count - 1; I >= 0; I--)
                 {
-                if (Ctrl is Button)
+                if (Draw_Panel.Controls[I] is Button)
                     {
-                    Ctrl.Dispose();
+                    Draw_Panel.Controls[I].Dispose();
                     }
                 }
 
@@ -984,6 +988,11 @@ namespace BLE_FuelHub_Monitor
             if (disposing && (components != null))
                 {
                 components.Dispose();
+                }
+
+            if (disposing)
+                {
+                _Levels_Buttons_Font.Dispose();
                 }
 
             base.Dispose(disposing);

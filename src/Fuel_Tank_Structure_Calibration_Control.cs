@@ -255,6 +255,8 @@ namespace BLE_FuelHub_Monitor
             {
                 Draw_Warning_Text(g, Fuel_Tank_Rect, Fuel_Tank_Rect.Y + (Fuel_Tank_Rect.Height / 2));
             }
+
+            Fuel_Tank_Path.Dispose();
         }
 
         #endregion
@@ -488,6 +490,7 @@ namespace BLE_FuelHub_Monitor
             }
 
             g.Clip = Original_Clip;
+            Original_Clip.Dispose();
         }
 
         /// <summary>

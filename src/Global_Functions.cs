@@ -122,7 +122,7 @@ namespace BLE_FuelHub_Monitor
                         Result_Buffer[5] = Convert.ToByte(Temp_StrArray[5], 16);
                     }
                 }
-                catch { }
+                catch { return new byte[6]; }
             }
             return Result_Buffer;
         }

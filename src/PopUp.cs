@@ -42,5 +42,15 @@ namespace BLE_FuelHub_Monitor
             Close_Timer.Dispose();
             this.Close();
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+
+            if (disposing)
+            {
+                Message_Label.Font.Dispose();
+            }
+        }
     }
 }

@@ -255,13 +255,13 @@ namespace BLE_FuelHub_Monitor
 
                         Accelerometer_Z = Convert.ToInt16(Fixed_Strings[ind++]);
 
-                        Hub_Temperature = Convert.ToDecimal(Fixed_Strings[ind++]);
+                        Hub_Temperature = Convert.ToDecimal(Fixed_Strings[ind++], CultureInfo.InvariantCulture);
 
-                        Hub_Original_Pressure = Convert.ToDecimal(Fixed_Strings[ind++]);
+                        Hub_Original_Pressure = Convert.ToDecimal(Fixed_Strings[ind++], CultureInfo.InvariantCulture);
 
-                        Hub_Fixed_Pressure_CVSD = Convert.ToDecimal(Fixed_Strings[ind++]);
+                        Hub_Fixed_Pressure_CVSD = Convert.ToDecimal(Fixed_Strings[ind++], CultureInfo.InvariantCulture);
 
-                        Hub_Fixed_Pressure_AVG = Convert.ToDecimal(Fixed_Strings[ind++]);
+                        Hub_Fixed_Pressure_AVG = Convert.ToDecimal(Fixed_Strings[ind++], CultureInfo.InvariantCulture);
 
                         while (ind < Fixed_Strings.Length)
                         {
@@ -297,47 +297,47 @@ namespace BLE_FuelHub_Monitor
 
                                 To_Add_Report_Message.Device_MAC = Special_Strings[0];
 
-                                To_Add_Report_Message.Fuel_Sensor_Temperature = Convert.ToDecimal(Special_Strings[1]);
+                                To_Add_Report_Message.Fuel_Sensor_Temperature = Convert.ToDecimal(Special_Strings[1], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fuel_Sensor_Original_Pressure = Convert.ToDecimal(Special_Strings[2]);
+                                To_Add_Report_Message.Fuel_Sensor_Original_Pressure = Convert.ToDecimal(Special_Strings[2], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fuel_Sensor_Fixed_Pressure_CVSD = Convert.ToDecimal(Special_Strings[3]);
+                                To_Add_Report_Message.Fuel_Sensor_Fixed_Pressure_CVSD = Convert.ToDecimal(Special_Strings[3], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fuel_Sensor_Fixed_Pressure_AVG = Convert.ToDecimal(Special_Strings[4]);
+                                To_Add_Report_Message.Fuel_Sensor_Fixed_Pressure_AVG = Convert.ToDecimal(Special_Strings[4], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Air_Sensor_Temperature = Convert.ToDecimal(Special_Strings[5]);
+                                To_Add_Report_Message.Air_Sensor_Temperature = Convert.ToDecimal(Special_Strings[5], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Air_Sensor_Original_Pressure = Convert.ToDecimal(Special_Strings[6]);
+                                To_Add_Report_Message.Air_Sensor_Original_Pressure = Convert.ToDecimal(Special_Strings[6], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Air_Sensor_Fixed_Pressure_CVSD = Convert.ToDecimal(Special_Strings[7]);
+                                To_Add_Report_Message.Air_Sensor_Fixed_Pressure_CVSD = Convert.ToDecimal(Special_Strings[7], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Air_Sensor_Fixed_Pressure_AVG = Convert.ToDecimal(Special_Strings[8]);
+                                To_Add_Report_Message.Air_Sensor_Fixed_Pressure_AVG = Convert.ToDecimal(Special_Strings[8], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Original_Fuel_Pressure = Convert.ToDecimal(Special_Strings[9]);
+                                To_Add_Report_Message.Original_Fuel_Pressure = Convert.ToDecimal(Special_Strings[9], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[10]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[10], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[11]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[11], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[12]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[12], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Original_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[13]);
+                                To_Add_Report_Message.Original_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[13], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[14]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[14], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[15]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[15], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[16]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[16], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Original_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[17]);
+                                To_Add_Report_Message.Original_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[17], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[18]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[18], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[19]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[19], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[20]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[20], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Reported_Fuel_Level = Convert.ToDecimal(Special_Strings[21]);
+                                To_Add_Report_Message.Reported_Fuel_Level = Convert.ToDecimal(Special_Strings[21], CultureInfo.InvariantCulture);
 
                                 Result_List.Add(To_Add_Report_Message);
                             }
@@ -399,7 +399,7 @@ namespace BLE_FuelHub_Monitor
 
                             Special_Strings = Fixed_Strings[ind++].Trim().Split(Special_Delimeters);
 
-                            if (Special_Strings != null && Special_Strings.Length >= 22)
+                            if (Special_Strings != null && Special_Strings.Length >= 14)
                             {
                                 To_Add_Report_Message = new Fuel_Debug_Report_Message();
 
@@ -413,31 +413,31 @@ namespace BLE_FuelHub_Monitor
 
                                 To_Add_Report_Message.Device_MAC = Special_Strings[0];
 
-                                To_Add_Report_Message.Original_Fuel_Pressure = Convert.ToDecimal(Special_Strings[1]);
+                                To_Add_Report_Message.Original_Fuel_Pressure = Convert.ToDecimal(Special_Strings[1], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[2]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[2], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[3]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[3], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[4]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Pressure = Convert.ToDecimal(Special_Strings[4], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Original_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[5]);
+                                To_Add_Report_Message.Original_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[5], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[6]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[6], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[7]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[7], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[8]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Total_Litters = Convert.ToDecimal(Special_Strings[8], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Original_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[9]);
+                                To_Add_Report_Message.Original_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[9], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.AVG_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[10]);
+                                To_Add_Report_Message.AVG_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[10], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Fast_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[11]);
+                                To_Add_Report_Message.Fast_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[11], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Slow_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[12]);
+                                To_Add_Report_Message.Slow_Fix_Fuel_Height_In_Centimeters = Convert.ToDecimal(Special_Strings[12], CultureInfo.InvariantCulture);
 
-                                To_Add_Report_Message.Reported_Fuel_Level = Convert.ToDecimal(Special_Strings[13]);
+                                To_Add_Report_Message.Reported_Fuel_Level = Convert.ToDecimal(Special_Strings[13], CultureInfo.InvariantCulture);
 
                                 Result_List.Add(To_Add_Report_Message);
                             }
@@ -888,6 +888,11 @@ namespace BLE_FuelHub_Monitor
                 if (Original_Message != null && Original_Message != "")
                 {
                     index_start = Original_Message.IndexOf(Start_Of_Message_To_Search);
+
+                    while (index_start > 0 && Char.IsDigit(Original_Message[index_start - 1]))
+                    {
+                        index_start = Original_Message.IndexOf(Start_Of_Message_To_Search, index_start + 1);
+                    }
 
                     message_to_check = "";
 
