@@ -1,5 +1,5 @@
-using VELRADOR_Fuel_BlackBox_Viewer_Ctrl;
-using VELRADOR_Multi_Sensors_Viewer;
+using ERM_Fuel_BlackBox_Viewer_Ctrl;
+using ERM_Multi_Sensors_Viewer;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
