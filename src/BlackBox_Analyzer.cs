@@ -196,7 +196,7 @@ namespace BLE_FuelHub_Monitor
                 if (Selected_Value != Object.Last_Sample)
                 {
                     //This is the first change!
-                    FECP_Init_Axle_Opposite_Direction_Data(ref Object);
+                    FECP_Init_Opposite_Direction_Data(ref Object);
 
                     Object.Current_Direction.Total_Samples = 1;
                     Object.Current_Direction.Start_Value = Object.Last_Sample;
@@ -251,7 +251,7 @@ namespace BLE_FuelHub_Monitor
             Object.Current_Direction.End_Value = Selected_Value;
             Object.Current_Direction.End_Pos = Data_Pos;
 
-            FECP_Init_Axle_Opposite_Direction_Data(ref Object);
+            FECP_Init_Opposite_Direction_Data(ref Object);
 
             Update_Object_Minimal_Values_Allowed(ref Object);
 
@@ -331,7 +331,7 @@ namespace BLE_FuelHub_Monitor
                     Object.Current_Direction.Start_Pos = Object.Opposite_Direction.Start_Pos;
                     Object.Current_Direction.End_Pos = Object.Opposite_Direction.End_Pos;
 
-                    FECP_Init_Axle_Opposite_Direction_Data(ref Object);
+                    FECP_Init_Opposite_Direction_Data(ref Object);
                 }
             }
         }
@@ -465,7 +465,7 @@ namespace BLE_FuelHub_Monitor
                 return;
             }
 
-            decimal Difference = Get_Absolute_Difference_float(Object.Current_Direction.Start_Value, Object.Current_Direction.End_Value);
+            decimal Difference = Get_Absolute_Difference_decimal(Object.Current_Direction.Start_Value, Object.Current_Direction.End_Value);
             decimal Minimal_Allowed_Difference = Difference * MINIMAL_PERCENTAGE_TO_CHANGE_DIRECTION / 100;
 
             if (Object.Current_Direction.Direction == Fuel_Data_Direction_Enum.Direction_Up)
@@ -537,7 +537,7 @@ namespace BLE_FuelHub_Monitor
 
         }
 
-        static void FECP_Init_Axle_Opposite_Direction_Data(ref Fuel_Statistics_Object Object)
+        static void FECP_Init_Opposite_Direction_Data(ref Fuel_Statistics_Object Object)
         {
             if (Object == null)
             {
@@ -549,7 +549,7 @@ namespace BLE_FuelHub_Monitor
             return;
         }
 
-        static decimal Get_Absolute_Difference_float(decimal Value1, decimal Value2)
+        static decimal Get_Absolute_Difference_decimal(decimal Value1, decimal Value2)
         {
             if (Value1 > Value2)
             {

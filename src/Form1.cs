@@ -801,11 +801,11 @@ namespace BLE_FuelHub_Monitor
             }
         }
 
-        private void Enable_Disable_Accelerometer_GUI(bool Enable)
+        private void Enable_Disable_Viewers_GUI(bool Enable)
         {
             if (Enable == false)
             {
-                Reset_Accident_From_GUI();
+                Reset_Viewers_From_GUI();
             }
         }
 
@@ -813,7 +813,7 @@ namespace BLE_FuelHub_Monitor
         {
             Reset_Communication_Variabels();
 
-            Reset_Accident_From_GUI();
+            Reset_Viewers_From_GUI();
 
             Debug_Events_Grid.Rows.Clear();
             Debug_Events_Grid.Update();
@@ -830,7 +830,7 @@ namespace BLE_FuelHub_Monitor
             Reset_Debug_Fields_Grid();
         }
 
-        private void Reset_Accident_From_GUI()
+        private void Reset_Viewers_From_GUI()
         {
             Pressure_Viewer.Clear();
             BlackBox_Viewer.Clear();
@@ -859,8 +859,8 @@ namespace BLE_FuelHub_Monitor
 
                 Set_App_GUI(Set_GUI_Options_Enum.Set_GUI_While_Apllication_Is_Not_Connected_To_Device);
 
-                //Accident Events
-                Enable_Disable_Accelerometer_GUI(true);
+                //Viewers
+                Enable_Disable_Viewers_GUI(true);
                 Refresh_Data_Timer.Stop();
                 Reset_Communication_Variabels();
 

@@ -937,9 +937,9 @@ namespace BLE_FuelHub_Monitor
                 {
                     message_to_check = "";
 
-                    string Message_Type1 = Device_ID.ToString() + "," + 0 + "," + ((int)Message_Type).ToString();
+                    string Start_Of_Message_To_Search = Device_ID.ToString() + "," + 0 + "," + ((int)Message_Type).ToString();
 
-                    index_start = Original_Log_Data.IndexOf(Message_Type1);
+                    index_start = Original_Log_Data.IndexOf(Start_Of_Message_To_Search);
 
                     if (index_start >= 0 && index_start < Original_Log_Data.Length)
                     {
