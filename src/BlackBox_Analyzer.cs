@@ -565,8 +565,7 @@ namespace BLE_FuelHub_Monitor
 
         static decimal Get_Fixed_Data_To_Add_To_List(decimal Old_Value, decimal Current_Value, decimal Value_To_Fix)
         {
-            decimal Current_Int_Value = Convert.ToDecimal(Current_Value);
-            decimal All_Way_Value = Old_Value - Current_Int_Value;
+            decimal All_Way_Value = Old_Value - Current_Value;
             decimal Value_To_Fix_Multipay = All_Way_Value * Value_To_Fix;
             return  Old_Value - Value_To_Fix_Multipay;
         }
@@ -669,7 +668,7 @@ namespace BLE_FuelHub_Monitor
 
             for (int i = 0; i < Object.Regretion_Data_List.Count; i++)
             {
-                float Index = (float)i;
+                float Index = i;
                 float UnSmooth_Value = Convert.ToSingle(Object.Regretion_Data_List[i]);
 
                 Sum_Index += Index;
@@ -690,7 +689,7 @@ namespace BLE_FuelHub_Monitor
 
             for (int i = 0; i < n; i++)
             {
-                float Index = (float)i;
+                float Index = i;
                 float UnSmooth_Value = Convert.ToSingle(Object.Regretion_Data_List[i]);
                 float Prediction = Intercept + Slope * Index;
 

@@ -258,7 +258,7 @@ namespace BLE_FuelHub_Monitor
                 byte Check_Sum = 0;
 
                 Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, STX, false, false);
-                Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, (byte)0, true, true);
+                Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, 0, true, true);
 
                 if (Is_Zaltazo)
                 {
@@ -273,7 +273,7 @@ namespace BLE_FuelHub_Monitor
                     Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, Renbenix_Msg_ID_2, true, true);
                 }
 
-                Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, (byte)0, true, true);
+                Insert_Byte_Into_Array(ref Buffer, ref Check_Sum, 0, true, true);
                 
                 //Insert The Comm' Data
                 for (int i = 0; i < Data.Length; i++)
@@ -447,7 +447,7 @@ namespace BLE_FuelHub_Monitor
                 {
                     Old_CRC = (UInt16)(Old_CRC >> 1);
                 }
-                Value = (byte)((int)Value >> 1);
+                Value = (byte)(Value >> 1);
             }
             return Old_CRC;
         }

@@ -168,7 +168,7 @@ namespace BLE_FuelHub_Monitor
                 Return_Value.Ignition_On_Debug_Message_Time_Interval = Convert.ToUInt16(Debug_Message_Ignition_On_Numeric.Value);
                 Return_Value.Ignition_Off_Debug_Message_Time_Interval = Convert.ToUInt16(Debug_Message_Ignition_Off_Numeric.Value);
                 Return_Value.Advertising_Time_Intervals_In_MS = Convert.ToUInt16(Hub_Advertising_Time_Interval_Numeric.Value);
-                Return_Value.Centimeter_Liquid_Pressure = Convert.ToDecimal(Centimeter_Liquid_Pressure_Numeric.Value);
+                Return_Value.Centimeter_Liquid_Pressure = Centimeter_Liquid_Pressure_Numeric.Value;
                 
                 Return_Value.Global_Settings_Bitmask = Temp;
                 

@@ -470,7 +470,7 @@ namespace BLE_FuelHub_Monitor
                 _GUI_Values_List.Clear();
                 _Result_Calibration_Settings.Reset();
 
-                decimal Levels_Count = Convert.ToDecimal(Fuel_Tank_Total_Calibration_Levels_Numeric.Value);
+                decimal Levels_Count = Fuel_Tank_Total_Calibration_Levels_Numeric.Value;
 
                 for (int I = 0; I < (int)Levels_Count; I++)
                     {

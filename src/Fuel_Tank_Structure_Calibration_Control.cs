@@ -369,7 +369,7 @@ namespace BLE_FuelHub_Monitor
             float Width = (float)(_Fuel_Tank_Width > 0 ? _Fuel_Tank_Width : 1);
             float Height = (float)_Fuel_Tank_Height;
 
-            float ratio = Math.Min((float)Available_Width / Width, (float)Available_Height / Height);
+            float ratio = Math.Min(Available_Width / Width, Available_Height / Height);
 
             int Drawn_Width = (int)(Width * ratio);
             int Drawn_Height = (int)(Height * ratio);
@@ -403,7 +403,7 @@ namespace BLE_FuelHub_Monitor
         /// </remarks>
         private void Get_Drawn_Edge_Radii(Rectangle bounds, out int Bottom_Radius, out int Top_Radius)
         {
-            float Pixels_Per_CM = (_Fuel_Tank_Height > 0) ? (float)bounds.Height / (float)_Fuel_Tank_Height : 1.0F;
+            float Pixels_Per_CM = (_Fuel_Tank_Height > 0) ? bounds.Height / (float)_Fuel_Tank_Height : 1.0F;
             Bottom_Radius = (int)((float)_Fuel_Tank_Bottom_Edge_Zone_CM * Pixels_Per_CM);
             Top_Radius = (int)((float)_Fuel_Tank_Top_Edge_Zone_CM * Pixels_Per_CM);
             
@@ -412,7 +412,7 @@ namespace BLE_FuelHub_Monitor
             
             if ((Bottom_Radius + Top_Radius) >= bounds.Height)
             {
-                float Normalization = (float)bounds.Height / Sum;
+                float Normalization = bounds.Height / Sum;
                 Bottom_Radius = (int)(Bottom_Radius * Normalization);
                 Top_Radius = (int)(Top_Radius * Normalization);
             }
@@ -461,11 +461,8 @@ namespace BLE_FuelHub_Monitor
         /// </remarks>
         private void Draw_Edge_Zone_Shading(Graphics g, Rectangle Tank_Rect, GraphicsPath Tank_Path)
         {
-            int Bottom_Edge, Top_Edge;
-            Get_Drawn_Edge_Radii(Tank_Rect, out Bottom_Edge, out Top_Edge);
-
-            int Bottom_Edge_Zone = Bottom_Edge;
-            int Top_Edge_Zone = Top_Edge;
+            int Bottom_Edge_Zone, Top_Edge_Zone;
+            Get_Drawn_Edge_Radii(Tank_Rect, out Bottom_Edge_Zone, out Top_Edge_Zone);
 
             Region Original_Clip = g.Clip;
             g.SetClip(Tank_Path);
@@ -679,17 +676,9 @@ namespace BLE_FuelHub_Monitor
                     (double)_Fuel_Tank_Bottom_Edge_Zone_CM,
                     (double)_Fuel_Tank_Top_Edge_Zone_CM);
 
-            // Height used as the divisor of the ratio.
-            double Current_Tank_Height_CM = Real_Current_Tank_Height_CM;
-
-            if (Current_Tank_Height_CM <= 0.0)
-            {
-                return 0.0;
-            }
-
             // Ratio between curved cross section and the centimeter based height.
             double Total_Curve_Corrected_Area_Ratio =
-                Total_Area_Cm2 / Current_Tank_Height_CM;
+                Total_Area_Cm2 / Real_Current_Tank_Height_CM;
 
             // Final calculation.
             double Curve_Corrected_Liters =

@@ -26,8 +26,8 @@ namespace BLE_FuelHub_Monitor
         {
             IPressure_Value = _Pressure_Value;
             ILiters_Value = _Liters_Value;
-            DPressure_Value = (decimal)(_Pressure_Value) / (decimal)10;
-            DLiters_Value = (decimal)(_Liters_Value) / (decimal)10;
+            DPressure_Value = (decimal)(_Pressure_Value) / 10;
+            DLiters_Value = (decimal)(_Liters_Value) / 10;
         }
 
         public override string ToString()
@@ -189,7 +189,7 @@ namespace BLE_FuelHub_Monitor
 
             Result += Sensor_ID.ToString() + ",";
             Result += Global_Functions.Get_MAC_As_String(Sensor_MAC) + ",";
-            Result += ((UInt16)(Total_Liters * (decimal)10)).ToString() + ",";
+            Result += ((UInt16)(Total_Liters * 10)).ToString() + ",";
             Result += Sample_Pos.ToString();
 
             return Result;

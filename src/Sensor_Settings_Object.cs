@@ -36,15 +36,15 @@ namespace BLE_FuelHub_Monitor
         {
             try
             {
-                Hub_MAC_Byte_0_Numeric.Value = (decimal)Data.Sensor_MAC[0];
-                Hub_MAC_Byte_1_Numeric.Value = (decimal)Data.Sensor_MAC[1];
-                Hub_MAC_Byte_2_Numeric.Value = (decimal)Data.Sensor_MAC[2];
-                Hub_MAC_Byte_3_Numeric.Value = (decimal)Data.Sensor_MAC[3];
-                Hub_MAC_Byte_4_Numeric.Value = (decimal)Data.Sensor_MAC[4];
-                Hub_MAC_Byte_5_Numeric.Value = (decimal)Data.Sensor_MAC[5];
+                Hub_MAC_Byte_0_Numeric.Value = Data.Sensor_MAC[0];
+                Hub_MAC_Byte_1_Numeric.Value = Data.Sensor_MAC[1];
+                Hub_MAC_Byte_2_Numeric.Value = Data.Sensor_MAC[2];
+                Hub_MAC_Byte_3_Numeric.Value = Data.Sensor_MAC[3];
+                Hub_MAC_Byte_4_Numeric.Value = Data.Sensor_MAC[4];
+                Hub_MAC_Byte_5_Numeric.Value = Data.Sensor_MAC[5];
 
-                Fuel_Tank_Size_Numeric.Value = (decimal)Data.Sensor_Fuel_Tank_Size;
-                Fuel_Tank_Height_Numeric.Value = (decimal)Data.Sensor_Fuel_Tank_Height;
+                Fuel_Tank_Size_Numeric.Value = Data.Sensor_Fuel_Tank_Size;
+                Fuel_Tank_Height_Numeric.Value = Data.Sensor_Fuel_Tank_Height;
 
                 return true;
             }
@@ -106,12 +106,12 @@ namespace BLE_FuelHub_Monitor
             byte[] Address = Global_Functions.Get_Fixed_MAC_Addres_From_String(MAC);
             if (Address != null && Address.Length == 6)
             {
-                Hub_MAC_Byte_0_Numeric.Value = (decimal)Address[0];
-                Hub_MAC_Byte_1_Numeric.Value = (decimal)Address[1];
-                Hub_MAC_Byte_2_Numeric.Value = (decimal)Address[2];
-                Hub_MAC_Byte_3_Numeric.Value = (decimal)Address[3];
-                Hub_MAC_Byte_4_Numeric.Value = (decimal)Address[4];
-                Hub_MAC_Byte_5_Numeric.Value = (decimal)Address[5];
+                Hub_MAC_Byte_0_Numeric.Value = Address[0];
+                Hub_MAC_Byte_1_Numeric.Value = Address[1];
+                Hub_MAC_Byte_2_Numeric.Value = Address[2];
+                Hub_MAC_Byte_3_Numeric.Value = Address[3];
+                Hub_MAC_Byte_4_Numeric.Value = Address[4];
+                Hub_MAC_Byte_5_Numeric.Value = Address[5];
             }
         }
 

@@ -984,9 +984,7 @@ namespace BLE_FuelHub_Monitor
                             {
                                 try
                                 {
-                                    DateTime DT_Time = DateTime.ParseExact(array_of_lines[ind], "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-
-                                    Result_Time = DT_Time;
+                                    Result_Time = DateTime.ParseExact(array_of_lines[ind], "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                                     
                                     return;
                                 }
