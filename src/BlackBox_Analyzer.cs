@@ -588,7 +588,7 @@ namespace BLE_FuelHub_Monitor
                 Returned_Fixes_Count = Object.Fixes_Count_In_The_Same_Direction;
 
                 //New direction is selected, so zero al values!
-                Object.Value_To_Add = new decimal(0.1);
+                Object.Value_To_Add = START_VALUE_TO_ADD_FOR_FUEL_FIX;
                 Object.Fixes_Count_In_The_Same_Direction = 0;
 
                 //Try to Set new direction!
@@ -617,7 +617,7 @@ namespace BLE_FuelHub_Monitor
                     Returned_Fixes_Count = Object.Fixes_Count_In_The_Same_Direction;
 
                     //New direction is selected, so zero al values!
-                    Object.Value_To_Add = new decimal(0.1);
+                    Object.Value_To_Add = START_VALUE_TO_ADD_FOR_FUEL_FIX;
                     Object.Fixes_Count_In_The_Same_Direction = 0;
                 }
 

@@ -24,7 +24,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "100";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.READ_DEVICE_VERSION_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -53,7 +53,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "101";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.READ_DEVICE_SETTINGS_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -82,7 +82,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "105";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.GET_DIAGNOSTIC_FROM_DEVICE_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -113,7 +113,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "103" + ",";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.SAVE_DEVICE_SETTINGS_MESSAGE).ToString() + ",";
                 COMMAND += Value.ToString();
 
                 return COMMAND;
@@ -143,7 +143,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "107";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.SET_SETTINGS_TO_DEFAULT_VALUES_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -175,7 +175,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "104" + ",";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.SAVE_SPECIFIC_SENSOR_SETTINGS_MESSAGE).ToString() + ",";
                 COMMAND += Value.ToString();
 
                 return COMMAND;
@@ -204,7 +204,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "106" + ",";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.ACTIVATE_DEBUG_MODE_FOR_LIMITED_TIME_MESSAGE).ToString() + ",";
 
                 COMMAND = COMMAND + Total_Time.ToString() + ",";
                 COMMAND += Time_Interval.ToString();
@@ -236,7 +236,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "108";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.PREFROM_RESET_TO_DEVICE_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -264,7 +264,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "102";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.READ_CONNECTED_DEVICES_STATUS_MESSAGE).ToString();
 
                 return COMMAND;
             }
@@ -277,7 +277,7 @@ namespace BLE_FuelHub_Monitor
             try
             {
                 string COMMAND = "";
-                COMMAND = Device_ID + "," + "109";
+                COMMAND = Device_ID + "," + ((int)Communication_Messages_Types_Enum.PROGRAM_UPDATE_MESSAGE).ToString();
 
                 return COMMAND;
             }
