@@ -39,17 +39,17 @@ namespace BLE_FuelHub_Monitor
             this.Fuel_Tank_Height_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.groupBox9 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_5_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_5_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox10 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_4_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_4_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_3_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_3_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_2_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_2_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_1_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_1_Numeric = new System.Windows.Forms.NumericUpDown();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.Hub_MAC_Byte_0_Numeric = new System.Windows.Forms.NumericUpDown();
+            this.Sensor_MAC_Byte_0_Numeric = new System.Windows.Forms.NumericUpDown();
             this.Connected_Led = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.Disconnected_Led)).BeginInit();
             this.groupBox1.SuspendLayout();
@@ -57,17 +57,17 @@ namespace BLE_FuelHub_Monitor
             ((System.ComponentModel.ISupportInitialize)(this.Fuel_Tank_Height_Numeric)).BeginInit();
             this.groupBox7.SuspendLayout();
             this.groupBox9.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_5_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_5_Numeric)).BeginInit();
             this.groupBox10.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_4_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_4_Numeric)).BeginInit();
             this.groupBox4.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_3_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_3_Numeric)).BeginInit();
             this.groupBox5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_2_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_2_Numeric)).BeginInit();
             this.groupBox3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_1_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_1_Numeric)).BeginInit();
             this.groupBox2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_0_Numeric)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_0_Numeric)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Connected_Led)).BeginInit();
             this.SuspendLayout();
             // 
@@ -218,7 +218,7 @@ namespace BLE_FuelHub_Monitor
             // groupBox9
             // 
             this.groupBox9.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox9.Controls.Add(this.Hub_MAC_Byte_5_Numeric);
+            this.groupBox9.Controls.Add(this.Sensor_MAC_Byte_5_Numeric);
             this.groupBox9.ForeColor = System.Drawing.Color.White;
             this.groupBox9.Location = new System.Drawing.Point(272, 11);
             this.groupBox9.Name = "groupBox9";
@@ -227,37 +227,37 @@ namespace BLE_FuelHub_Monitor
             this.groupBox9.TabStop = false;
             this.groupBox9.Text = "5";
             // 
-            // Hub_MAC_Byte_5_Numeric
+            // Sensor_MAC_Byte_5_Numeric
             // 
-            this.Hub_MAC_Byte_5_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_5_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_5_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_5_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_5_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_5_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_5_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_5_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_5_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_5_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_5_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_5_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_5_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_5_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_5_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_5_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_5_Numeric.Name = "Hub_MAC_Byte_5_Numeric";
-            this.Hub_MAC_Byte_5_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_5_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_5_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_5_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_5_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_5_Numeric.Name = "Sensor_MAC_Byte_5_Numeric";
+            this.Sensor_MAC_Byte_5_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_5_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_5_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_5_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_5_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_5_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_5_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_5_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_5_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // groupBox10
             // 
             this.groupBox10.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox10.Controls.Add(this.Hub_MAC_Byte_4_Numeric);
+            this.groupBox10.Controls.Add(this.Sensor_MAC_Byte_4_Numeric);
             this.groupBox10.ForeColor = System.Drawing.Color.White;
             this.groupBox10.Location = new System.Drawing.Point(219, 11);
             this.groupBox10.Name = "groupBox10";
@@ -266,37 +266,37 @@ namespace BLE_FuelHub_Monitor
             this.groupBox10.TabStop = false;
             this.groupBox10.Text = "4";
             // 
-            // Hub_MAC_Byte_4_Numeric
+            // Sensor_MAC_Byte_4_Numeric
             // 
-            this.Hub_MAC_Byte_4_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_4_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_4_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_4_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_4_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_4_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_4_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_4_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_4_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_4_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_4_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_4_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_4_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_4_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_4_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_4_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_4_Numeric.Name = "Hub_MAC_Byte_4_Numeric";
-            this.Hub_MAC_Byte_4_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_4_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_4_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_4_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_4_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_4_Numeric.Name = "Sensor_MAC_Byte_4_Numeric";
+            this.Sensor_MAC_Byte_4_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_4_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_4_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_4_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_4_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_4_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_4_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_4_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_4_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // groupBox4
             // 
             this.groupBox4.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox4.Controls.Add(this.Hub_MAC_Byte_3_Numeric);
+            this.groupBox4.Controls.Add(this.Sensor_MAC_Byte_3_Numeric);
             this.groupBox4.ForeColor = System.Drawing.Color.White;
             this.groupBox4.Location = new System.Drawing.Point(167, 11);
             this.groupBox4.Name = "groupBox4";
@@ -305,37 +305,37 @@ namespace BLE_FuelHub_Monitor
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "3";
             // 
-            // Hub_MAC_Byte_3_Numeric
+            // Sensor_MAC_Byte_3_Numeric
             // 
-            this.Hub_MAC_Byte_3_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_3_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_3_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_3_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_3_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_3_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_3_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_3_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_3_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_3_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_3_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_3_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_3_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_3_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_3_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_3_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_3_Numeric.Name = "Hub_MAC_Byte_3_Numeric";
-            this.Hub_MAC_Byte_3_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_3_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_3_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_3_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_3_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_3_Numeric.Name = "Sensor_MAC_Byte_3_Numeric";
+            this.Sensor_MAC_Byte_3_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_3_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_3_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_3_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_3_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_3_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_3_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_3_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_3_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // groupBox5
             // 
             this.groupBox5.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox5.Controls.Add(this.Hub_MAC_Byte_2_Numeric);
+            this.groupBox5.Controls.Add(this.Sensor_MAC_Byte_2_Numeric);
             this.groupBox5.ForeColor = System.Drawing.Color.White;
             this.groupBox5.Location = new System.Drawing.Point(114, 11);
             this.groupBox5.Name = "groupBox5";
@@ -344,37 +344,37 @@ namespace BLE_FuelHub_Monitor
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "2";
             // 
-            // Hub_MAC_Byte_2_Numeric
+            // Sensor_MAC_Byte_2_Numeric
             // 
-            this.Hub_MAC_Byte_2_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_2_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_2_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_2_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_2_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_2_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_2_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_2_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_2_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_2_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_2_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_2_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_2_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_2_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_2_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_2_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_2_Numeric.Name = "Hub_MAC_Byte_2_Numeric";
-            this.Hub_MAC_Byte_2_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_2_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_2_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_2_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_2_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_2_Numeric.Name = "Sensor_MAC_Byte_2_Numeric";
+            this.Sensor_MAC_Byte_2_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_2_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_2_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_2_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_2_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_2_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_2_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_2_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_2_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // groupBox3
             // 
             this.groupBox3.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox3.Controls.Add(this.Hub_MAC_Byte_1_Numeric);
+            this.groupBox3.Controls.Add(this.Sensor_MAC_Byte_1_Numeric);
             this.groupBox3.ForeColor = System.Drawing.Color.White;
             this.groupBox3.Location = new System.Drawing.Point(62, 11);
             this.groupBox3.Name = "groupBox3";
@@ -383,37 +383,37 @@ namespace BLE_FuelHub_Monitor
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "1";
             // 
-            // Hub_MAC_Byte_1_Numeric
+            // Sensor_MAC_Byte_1_Numeric
             // 
-            this.Hub_MAC_Byte_1_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_1_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_1_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_1_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_1_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_1_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_1_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_1_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_1_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_1_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_1_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_1_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_1_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_1_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_1_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_1_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_1_Numeric.Name = "Hub_MAC_Byte_1_Numeric";
-            this.Hub_MAC_Byte_1_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_1_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_1_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_1_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_1_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_1_Numeric.Name = "Sensor_MAC_Byte_1_Numeric";
+            this.Sensor_MAC_Byte_1_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_1_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_1_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_1_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_1_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_1_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_1_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_1_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_1_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // groupBox2
             // 
             this.groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.groupBox2.Controls.Add(this.Hub_MAC_Byte_0_Numeric);
+            this.groupBox2.Controls.Add(this.Sensor_MAC_Byte_0_Numeric);
             this.groupBox2.ForeColor = System.Drawing.Color.White;
             this.groupBox2.Location = new System.Drawing.Point(9, 11);
             this.groupBox2.Name = "groupBox2";
@@ -422,32 +422,32 @@ namespace BLE_FuelHub_Monitor
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "0";
             // 
-            // Hub_MAC_Byte_0_Numeric
+            // Sensor_MAC_Byte_0_Numeric
             // 
-            this.Hub_MAC_Byte_0_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.Hub_MAC_Byte_0_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.Hub_MAC_Byte_0_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Hub_MAC_Byte_0_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
-            this.Hub_MAC_Byte_0_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
-            this.Hub_MAC_Byte_0_Numeric.Hexadecimal = true;
-            this.Hub_MAC_Byte_0_Numeric.Location = new System.Drawing.Point(3, 16);
-            this.Hub_MAC_Byte_0_Numeric.Maximum = new decimal(new int[] {
+            this.Sensor_MAC_Byte_0_Numeric.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.Sensor_MAC_Byte_0_Numeric.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.Sensor_MAC_Byte_0_Numeric.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Sensor_MAC_Byte_0_Numeric.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
+            this.Sensor_MAC_Byte_0_Numeric.ForeColor = System.Drawing.Color.DeepSkyBlue;
+            this.Sensor_MAC_Byte_0_Numeric.Hexadecimal = true;
+            this.Sensor_MAC_Byte_0_Numeric.Location = new System.Drawing.Point(3, 16);
+            this.Sensor_MAC_Byte_0_Numeric.Maximum = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_0_Numeric.Name = "Hub_MAC_Byte_0_Numeric";
-            this.Hub_MAC_Byte_0_Numeric.Size = new System.Drawing.Size(44, 22);
-            this.Hub_MAC_Byte_0_Numeric.TabIndex = 20;
-            this.Hub_MAC_Byte_0_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.Hub_MAC_Byte_0_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
-            this.Hub_MAC_Byte_0_Numeric.Value = new decimal(new int[] {
+            this.Sensor_MAC_Byte_0_Numeric.Name = "Sensor_MAC_Byte_0_Numeric";
+            this.Sensor_MAC_Byte_0_Numeric.Size = new System.Drawing.Size(44, 22);
+            this.Sensor_MAC_Byte_0_Numeric.TabIndex = 20;
+            this.Sensor_MAC_Byte_0_Numeric.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.Sensor_MAC_Byte_0_Numeric.UpDownAlign = System.Windows.Forms.LeftRightAlignment.Left;
+            this.Sensor_MAC_Byte_0_Numeric.Value = new decimal(new int[] {
             255,
             0,
             0,
             0});
-            this.Hub_MAC_Byte_0_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
-            this.Hub_MAC_Byte_0_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
+            this.Sensor_MAC_Byte_0_Numeric.ValueChanged += new System.EventHandler(this.On_MAC_Value_Changed);
+            this.Sensor_MAC_Byte_0_Numeric.KeyDown += new System.Windows.Forms.KeyEventHandler(this.On_MAC_Address_KeyDown);
             // 
             // Connected_Led
             // 
@@ -479,17 +479,17 @@ namespace BLE_FuelHub_Monitor
             ((System.ComponentModel.ISupportInitialize)(this.Fuel_Tank_Height_Numeric)).EndInit();
             this.groupBox7.ResumeLayout(false);
             this.groupBox9.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_5_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_5_Numeric)).EndInit();
             this.groupBox10.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_4_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_4_Numeric)).EndInit();
             this.groupBox4.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_3_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_3_Numeric)).EndInit();
             this.groupBox5.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_2_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_2_Numeric)).EndInit();
             this.groupBox3.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_1_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_1_Numeric)).EndInit();
             this.groupBox2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.Hub_MAC_Byte_0_Numeric)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.Sensor_MAC_Byte_0_Numeric)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Connected_Led)).EndInit();
             this.ResumeLayout(false);
 
@@ -505,18 +505,18 @@ namespace BLE_FuelHub_Monitor
         private System.Windows.Forms.NumericUpDown Fuel_Tank_Height_Numeric;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.GroupBox groupBox7;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_0_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_0_Numeric;
         private System.Windows.Forms.PictureBox Connected_Led;
         private System.Windows.Forms.GroupBox groupBox9;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_5_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_5_Numeric;
         private System.Windows.Forms.GroupBox groupBox10;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_4_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_4_Numeric;
         private System.Windows.Forms.GroupBox groupBox4;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_3_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_3_Numeric;
         private System.Windows.Forms.GroupBox groupBox5;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_2_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_2_Numeric;
         private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.NumericUpDown Hub_MAC_Byte_1_Numeric;
+        private System.Windows.Forms.NumericUpDown Sensor_MAC_Byte_1_Numeric;
         private System.Windows.Forms.GroupBox groupBox2;
     }
 }

@@ -36,12 +36,12 @@ namespace BLE_FuelHub_Monitor
         {
             try
             {
-                Hub_MAC_Byte_0_Numeric.Value = Data.Sensor_MAC[0];
-                Hub_MAC_Byte_1_Numeric.Value = Data.Sensor_MAC[1];
-                Hub_MAC_Byte_2_Numeric.Value = Data.Sensor_MAC[2];
-                Hub_MAC_Byte_3_Numeric.Value = Data.Sensor_MAC[3];
-                Hub_MAC_Byte_4_Numeric.Value = Data.Sensor_MAC[4];
-                Hub_MAC_Byte_5_Numeric.Value = Data.Sensor_MAC[5];
+                Sensor_MAC_Byte_0_Numeric.Value = Data.Sensor_MAC[0];
+                Sensor_MAC_Byte_1_Numeric.Value = Data.Sensor_MAC[1];
+                Sensor_MAC_Byte_2_Numeric.Value = Data.Sensor_MAC[2];
+                Sensor_MAC_Byte_3_Numeric.Value = Data.Sensor_MAC[3];
+                Sensor_MAC_Byte_4_Numeric.Value = Data.Sensor_MAC[4];
+                Sensor_MAC_Byte_5_Numeric.Value = Data.Sensor_MAC[5];
 
                 Fuel_Tank_Size_Numeric.Value = Data.Sensor_Fuel_Tank_Size;
                 Fuel_Tank_Height_Numeric.Value = Data.Sensor_Fuel_Tank_Height;
@@ -58,12 +58,12 @@ namespace BLE_FuelHub_Monitor
 
             try
             {
-                Returned_Data.Sensor_MAC[0] = Convert.ToByte(Hub_MAC_Byte_0_Numeric.Value);
-                Returned_Data.Sensor_MAC[1] = Convert.ToByte(Hub_MAC_Byte_1_Numeric.Value);
-                Returned_Data.Sensor_MAC[2] = Convert.ToByte(Hub_MAC_Byte_2_Numeric.Value);
-                Returned_Data.Sensor_MAC[3] = Convert.ToByte(Hub_MAC_Byte_3_Numeric.Value);
-                Returned_Data.Sensor_MAC[4] = Convert.ToByte(Hub_MAC_Byte_4_Numeric.Value);
-                Returned_Data.Sensor_MAC[5] = Convert.ToByte(Hub_MAC_Byte_5_Numeric.Value);
+                Returned_Data.Sensor_MAC[0] = Convert.ToByte(Sensor_MAC_Byte_0_Numeric.Value);
+                Returned_Data.Sensor_MAC[1] = Convert.ToByte(Sensor_MAC_Byte_1_Numeric.Value);
+                Returned_Data.Sensor_MAC[2] = Convert.ToByte(Sensor_MAC_Byte_2_Numeric.Value);
+                Returned_Data.Sensor_MAC[3] = Convert.ToByte(Sensor_MAC_Byte_3_Numeric.Value);
+                Returned_Data.Sensor_MAC[4] = Convert.ToByte(Sensor_MAC_Byte_4_Numeric.Value);
+                Returned_Data.Sensor_MAC[5] = Convert.ToByte(Sensor_MAC_Byte_5_Numeric.Value);
                 
                 Returned_Data.Sensor_Fuel_Tank_Size = Convert.ToUInt16(Fuel_Tank_Size_Numeric.Value);
                 Returned_Data.Sensor_Fuel_Tank_Height = Convert.ToByte(Fuel_Tank_Height_Numeric.Value);
@@ -106,33 +106,33 @@ namespace BLE_FuelHub_Monitor
             byte[] Address = Global_Functions.Get_Fixed_MAC_Addres_From_String(MAC);
             if (Address != null && Address.Length == 6)
             {
-                Hub_MAC_Byte_0_Numeric.Value = Address[0];
-                Hub_MAC_Byte_1_Numeric.Value = Address[1];
-                Hub_MAC_Byte_2_Numeric.Value = Address[2];
-                Hub_MAC_Byte_3_Numeric.Value = Address[3];
-                Hub_MAC_Byte_4_Numeric.Value = Address[4];
-                Hub_MAC_Byte_5_Numeric.Value = Address[5];
+                Sensor_MAC_Byte_0_Numeric.Value = Address[0];
+                Sensor_MAC_Byte_1_Numeric.Value = Address[1];
+                Sensor_MAC_Byte_2_Numeric.Value = Address[2];
+                Sensor_MAC_Byte_3_Numeric.Value = Address[3];
+                Sensor_MAC_Byte_4_Numeric.Value = Address[4];
+                Sensor_MAC_Byte_5_Numeric.Value = Address[5];
             }
         }
 
         public string Get_MAC()
         {
-            return string.Format("{0}:{1}:{2}:{3}:{4}:{5}",    Convert.ToByte(Hub_MAC_Byte_0_Numeric.Value).ToString("X2"),
-                                                               Convert.ToByte(Hub_MAC_Byte_1_Numeric.Value).ToString("X2"),
-                                                               Convert.ToByte(Hub_MAC_Byte_2_Numeric.Value).ToString("X2"),
-                                                               Convert.ToByte(Hub_MAC_Byte_3_Numeric.Value).ToString("X2"),
-                                                               Convert.ToByte(Hub_MAC_Byte_4_Numeric.Value).ToString("X2"),
-                                                               Convert.ToByte(Hub_MAC_Byte_5_Numeric.Value).ToString("X2"));
+            return string.Format("{0}:{1}:{2}:{3}:{4}:{5}",    Convert.ToByte(Sensor_MAC_Byte_0_Numeric.Value).ToString("X2"),
+                                                               Convert.ToByte(Sensor_MAC_Byte_1_Numeric.Value).ToString("X2"),
+                                                               Convert.ToByte(Sensor_MAC_Byte_2_Numeric.Value).ToString("X2"),
+                                                               Convert.ToByte(Sensor_MAC_Byte_3_Numeric.Value).ToString("X2"),
+                                                               Convert.ToByte(Sensor_MAC_Byte_4_Numeric.Value).ToString("X2"),
+                                                               Convert.ToByte(Sensor_MAC_Byte_5_Numeric.Value).ToString("X2"));
         }
 
         public bool Is_Valid_Sensor()
         {
-            byte mac0 = Convert.ToByte(Hub_MAC_Byte_0_Numeric.Value);
-            byte mac1 = Convert.ToByte(Hub_MAC_Byte_1_Numeric.Value);
-            byte mac2 = Convert.ToByte(Hub_MAC_Byte_2_Numeric.Value);
-            byte mac3 = Convert.ToByte(Hub_MAC_Byte_3_Numeric.Value);
-            byte mac4 = Convert.ToByte(Hub_MAC_Byte_4_Numeric.Value);
-            byte mac5 = Convert.ToByte(Hub_MAC_Byte_5_Numeric.Value);
+            byte mac0 = Convert.ToByte(Sensor_MAC_Byte_0_Numeric.Value);
+            byte mac1 = Convert.ToByte(Sensor_MAC_Byte_1_Numeric.Value);
+            byte mac2 = Convert.ToByte(Sensor_MAC_Byte_2_Numeric.Value);
+            byte mac3 = Convert.ToByte(Sensor_MAC_Byte_3_Numeric.Value);
+            byte mac4 = Convert.ToByte(Sensor_MAC_Byte_4_Numeric.Value);
+            byte mac5 = Convert.ToByte(Sensor_MAC_Byte_5_Numeric.Value);
 
             if (mac0 == 0x00 || mac0 == 0xFF)
                 if (mac1 == 0x00 || mac1 == 0xFF)
@@ -161,12 +161,12 @@ namespace BLE_FuelHub_Monitor
                         byte[] Ret_Bytes = new byte[6];
                         if (Global_Functions.Get_Fixed_MAC_Addres_From_User_Input_String(Fm_Clipboard, ref Ret_Bytes))
                         {
-                            Hub_MAC_Byte_0_Numeric.Value = Ret_Bytes[0];
-                            Hub_MAC_Byte_1_Numeric.Value = Ret_Bytes[1];
-                            Hub_MAC_Byte_2_Numeric.Value = Ret_Bytes[2];
-                            Hub_MAC_Byte_3_Numeric.Value = Ret_Bytes[3];
-                            Hub_MAC_Byte_4_Numeric.Value = Ret_Bytes[4];
-                            Hub_MAC_Byte_5_Numeric.Value = Ret_Bytes[5];
+                            Sensor_MAC_Byte_0_Numeric.Value = Ret_Bytes[0];
+                            Sensor_MAC_Byte_1_Numeric.Value = Ret_Bytes[1];
+                            Sensor_MAC_Byte_2_Numeric.Value = Ret_Bytes[2];
+                            Sensor_MAC_Byte_3_Numeric.Value = Ret_Bytes[3];
+                            Sensor_MAC_Byte_4_Numeric.Value = Ret_Bytes[4];
+                            Sensor_MAC_Byte_5_Numeric.Value = Ret_Bytes[5];
                             e.Handled = true;
                             return;
                         }

@@ -155,8 +155,8 @@ namespace BLE_FuelHub_Monitor.Tests
             Assert.Equal(new object[] { "All Sensors" }, Viewer_Sensors.Items.Cast<object>().ToArray());
 
             Control Sensor_3 = Find<Control>("Fuel_Sensor_3_Settings_Object");
-            Find<NumericUpDown>(Sensor_3, "Hub_MAC_Byte_0_Numeric").Value = 0xC4;
-            Find<NumericUpDown>(Sensor_3, "Hub_MAC_Byte_5_Numeric").Value = 0x1A;
+            Find<NumericUpDown>(Sensor_3, "Sensor_MAC_Byte_0_Numeric").Value = 0xC4;
+            Find<NumericUpDown>(Sensor_3, "Sensor_MAC_Byte_5_Numeric").Value = 0x1A;
 
             Assert.Equal(new object[] { "All Sensors", "C4:00:00:00:00:1A" }, Viewer_Sensors.Items.Cast<object>().ToArray());
             Assert.Equal(0, Viewer_Sensors.SelectedIndex);

@@ -157,7 +157,7 @@ namespace BLE_FuelHub_Monitor.Tests
             Find<NumericUpDown>("Debug_Message_Ignition_Off_Numeric").Value = 120;
             Find<CheckBox>("Send_GPS_Location_In_Periodic_Reports_CheckBox").Checked = true;
             Find<ComboBox>("Hub_Transsmisions_TX_Power_ComboBox").SelectedIndex = 4;
-            Find<NumericUpDown>(Find<Control>("Fuel_Sensor_4_Settings_Object"), "Hub_MAC_Byte_2_Numeric").Value = 0x3C;
+            Find<NumericUpDown>(Find<Control>("Fuel_Sensor_4_Settings_Object"), "Sensor_MAC_Byte_2_Numeric").Value = 0x3C;
 
             Click("Save_Settings_In_Device_Button");
             Assert.Equal(System.Drawing.Color.Blue, Wait_For_Message("The Hub Accepted The Command"));
@@ -175,7 +175,7 @@ namespace BLE_FuelHub_Monitor.Tests
             Assert.Equal("Seconds", Find<Label>("Debug_Message_Ign_Off_Label").Text);
             Assert.True(Find<CheckBox>("Send_GPS_Location_In_Periodic_Reports_CheckBox").Checked);
             Assert.Equal(4, Find<ComboBox>("Hub_Transsmisions_TX_Power_ComboBox").SelectedIndex);
-            Assert.Equal(0x3C, Find<NumericUpDown>(Find<Control>("Fuel_Sensor_4_Settings_Object"), "Hub_MAC_Byte_2_Numeric").Value);
+            Assert.Equal(0x3C, Find<NumericUpDown>(Find<Control>("Fuel_Sensor_4_Settings_Object"), "Sensor_MAC_Byte_2_Numeric").Value);
 
             //The hub reports the sensor with a MAC as connected
             Find<TabControl>("Main_Tab_Control").SelectedTab = Find<TabPage>("Sensors_Tab_Page");
@@ -188,7 +188,7 @@ namespace BLE_FuelHub_Monitor.Tests
         {
             Connect(0);
             Control Sensor_2 = Find<Control>("Fuel_Sensor_2_Settings_Object");
-            Find<NumericUpDown>(Sensor_2, "Hub_MAC_Byte_0_Numeric").Value = 0xAB;
+            Find<NumericUpDown>(Sensor_2, "Sensor_MAC_Byte_0_Numeric").Value = 0xAB;
             Find<NumericUpDown>(Sensor_2, "Fuel_Tank_Size_Numeric").Value = 450;
 
             Click(Find<Button>(Sensor_2, "Send_Sensor_Settings_Button"));
@@ -200,7 +200,7 @@ namespace BLE_FuelHub_Monitor.Tests
             Click("Read_Settings_From_Device_Button");
             Wait_For_Message("Settings Were Read From The Hub");
             Assert.Equal(450, Find<NumericUpDown>(Sensor_2, "Fuel_Tank_Size_Numeric").Value);
-            Assert.Equal(0xAB, Find<NumericUpDown>(Sensor_2, "Hub_MAC_Byte_0_Numeric").Value);
+            Assert.Equal(0xAB, Find<NumericUpDown>(Sensor_2, "Sensor_MAC_Byte_0_Numeric").Value);
         }
 
         [Fact]
@@ -314,7 +314,7 @@ namespace BLE_FuelHub_Monitor.Tests
             byte[] Address = Global_Functions.Get_Fixed_MAC_Addres_From_String(MAC);
             for (int i = 0; i < 6; i++)
             {
-                Find<NumericUpDown>(Find<Control>("Fuel_Sensor_" + Sensor + "_Settings_Object"), "Hub_MAC_Byte_" + i + "_Numeric").Value = Address[i];
+                Find<NumericUpDown>(Find<Control>("Fuel_Sensor_" + Sensor + "_Settings_Object"), "Sensor_MAC_Byte_" + i + "_Numeric").Value = Address[i];
             }
         }
 
